@@ -1,0 +1,10 @@
+namespace BriroRex.Cms.Facade.Public.Models.Article
+{
+	/// <summary>
+	/// Request for highlighted articles; Number sets how many are wanted.
+	/// </summary>
+	public class ArticleHighlightsReq
+	{
+		public int Number { get; set; }
+	}
+}

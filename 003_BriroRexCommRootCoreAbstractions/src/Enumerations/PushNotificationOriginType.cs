@@ -1,0 +1,12 @@
+namespace BriroRex.Comm.Root.Core.Abstractions.Enumerations
+{
+    /// <summary>
+    /// Same order as AppInboxMessageOrigin.
+    /// </summary>
+    public enum PushNotificationOriginType : byte
+    {
+        Notification,
+        Triggered,
+        Manual
+    }
+}

@@ -1,0 +1,12 @@
+namespace BriroRex.Comm.Root.Core.Abstractions.Enumerations
+{
+    /// <summary>
+    /// Same order as AppInboxMessageOrigin.
+    /// </summary>
+    public enum SmsMessageOriginType : byte
+    {
+        Notification,
+        Triggered,
+        Manual
+    }
+}

@@ -1,0 +1,24 @@
+using BriroRex.Core.Abstractions.Attributes;
+using BriroRex.Core.Abstractions.Indexes;
+
+namespace BriroRex.Comm.Root.Core.Abstractions.Indexes
+{
+    /// <summary>
+    /// Push template names for Comm; they match the inbox names one for one.
+    /// </summary>
+    [PushNotificationTemplatesIndex("Comm")]
+    public class PushNotificationTemplateType : INameIndex
+    {
+        public const string FeatureProposalDeclinedNotice = "FeatureProposalDeclinedNotice";
+        public const string FeatureProposalCompletedNotice = "FeatureProposalCompletedNotice";
+        public const string FeatureProposalInConsiderationNotice = "FeatureProposalInConsiderationNotice";
+        public const string FeatureProposalInDevelopmentNotice = "FeatureProposalInDevelopmentNotice";
+
+        public const string MeetupRegistrationAcceptedNotice = "MeetupRegistrationAcceptedNotice";
+        public const string MeetupRegistrationRejectedNotice = "MeetupRegistrationRejectedNotice";
+        public const string MeetupPostponedNotice = "MeetupPostponedNotice";
+        public const string MeetupCanceledNotice = "MeetupCanceledNotice";
+        public const string MeetupRegistrationCreatedConfirmation = "MeetupRegistrationCreatedConfirmation";
+        public const string MeetupRegistrationCanceledConfirmation = "MeetupRegistrationCanceledConfirmation";
+    }
+}

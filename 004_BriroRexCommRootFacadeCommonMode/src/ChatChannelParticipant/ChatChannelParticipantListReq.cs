@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace BriroRex.Comm.Root.Facade.Common.Models.ChatChannelParticipant;
+
+/// <summary>
+/// Nullable so [Required] rejects a missing channel id.
+/// </summary>
+public class ChatChannelParticipantListReq
+{
+    #region Properties
+
+    [Required]
+    public int? ChannelId { get; set; }
+
+    #endregion
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace BriroRex.Comm.Root.Facade.Public.Models.Subscriber
+{
+    public class SubscriberSubscribeReq
+    {
+        /// <summary>
+        /// Names the automatic notification type to subscribe to, limited to 256 characters.
+        /// </summary>
+        [MaxLength(256)]
+        public string AutomaticNotificationTypeIdentifier { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace BriroRex.Core.Abstractions.Attributes;
+
+[AttributeUsage(
+    AttributeTargets.Field | AttributeTargets.Property | AttributeTargets.Parameter,
+    AllowMultiple = false)]
+public class PastAttribute : ValidationAttribute
+{
+    /// <summary>
+    /// Null passes; only strictly earlier instants than the current UTC time are valid.
+    /// </summary>
+    public override bool IsValid(object value)
+    {
+        if (value == null) return true;
+
+        if (value is DateTimeOffset)
+        {
+            var dtOffset = (DateTimeOffset)value;
+
+            return dtOffset < DateTimeOffset.UtcNow;
+        }
+        else if (value is DateTime)
+        {
+            var dt = (DateTime)value;
+
+            // A DateTime compares by ticks only, so its Kind is not taken into account.
+            return dt < DateTime.UtcNow;
+        }
+        else
+        {
+            // Unsupported types throw instead of returning a validation failure.
+            throw new Exception(string.Format("{0} was used on value of type {1}.",
+                nameof(PastAttribute), value.GetType()));
+        }
+    }
+}

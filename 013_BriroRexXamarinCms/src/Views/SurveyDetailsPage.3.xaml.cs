@@ -1,0 +1,10 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace BriroRex.Xamarin.Cms.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SurveyDetailsPage : ContentPage
+    {
+    }
+}

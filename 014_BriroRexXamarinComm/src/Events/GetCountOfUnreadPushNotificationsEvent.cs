@@ -1,0 +1,11 @@
+using Prism.Events;
+
+namespace BriroRex.Xamarin.Comm.Events
+{
+    /// <summary>
+    /// Carries no payload; it only signals.
+    /// </summary>
+    public class GetCountOfUnreadPushNotificationsEvent : PubSubEvent
+    {
+    }
+}

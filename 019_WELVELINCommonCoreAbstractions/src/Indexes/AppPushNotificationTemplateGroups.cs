@@ -1,0 +1,11 @@
+namespace WELVELIN.Common.Core.Abstractions.Indexes
+{
+    /// <summary>
+    /// Push template groups; the two values match the app inbox groups.
+    /// </summary>
+    public class AppPushNotificationTemplateGroups
+    {
+        public const string Loyalty = "Loyalty";
+        public const string Logistics = "Logistics";
+    }
+}
