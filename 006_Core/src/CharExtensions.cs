@@ -29,7 +29,7 @@ public static class CharExtensions
     {
         List<char> set = new List<char>();
 
-        if (sets.HasFlag(CharacterSet.Digit))
+        if (sets.HasFlag(CharacterSet.Digits))
             set.AddRange(CreateDigitSet());
         if (sets.HasFlag(CharacterSet.LowerCase))
             set.AddRange(CreateLowerCaseSet());

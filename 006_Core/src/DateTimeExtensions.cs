@@ -79,7 +79,7 @@ public static class DateTimeExtensions
 
         // The offset is the target zone's offset at that instant, e.g. a UTC 12:00 in a zone at
         // +02:00 gives 14:00+02:00.
-        return (DateTimeOffset)TimeZoneInfo.ConvertTime(date, TimeZoneInfo.Utc, localTimeZone);
+        return TimeZoneInfo.ConvertTime(new DateTimeOffset(date), localTimeZone);
     }
 
     public static int DaysFromEpoch(this DateTime dateTime)

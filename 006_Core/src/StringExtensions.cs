@@ -193,8 +193,8 @@ public static class StringExtensions
 
         var index = 0;
         var builder = new StringBuilder();
-        // Each word costs its length plus one space; with size 10, "one two three" keeps "one two
-        // " (8 chars) then ends as "one two...".
+        // Each word costs its length plus one space; with size 10, "one two three" keeps "one "
+        // (4 chars, as "one two " would take 8 of the 7 left for words) and ends as "one...".
         while (index < words.Length && builder.Length + words[index].Length + 1 <= size - 3)
         {
             builder.Append(words[index]);

@@ -3,9 +3,9 @@ namespace BriroRex.Core.Abstractions.IoC;
 public enum ServiceLifetimeScope
 {
     /// <summary>
-    /// Transient is the zero default.
+    /// InstancePerDependency (a new instance each time) is the zero default.
     /// </summary>
-    Transient = 0,
-    Singleton = 1,
-    Scoped = 2
+    InstancePerDependency = 0,
+    SingleInstance = 1,
+    InstancePerLifetimeScope = 2
 }

@@ -48,7 +48,7 @@ namespace BriroRex.Core.Cryptography.Random
 
         public char GenerateChar()
         {
-            CharacterSet sets = CharacterSet.Lowercase | CharacterSet.Uppercase | CharacterSet.AlphaNumeric;
+            CharacterSet sets = CharacterSet.LowerCase | CharacterSet.UpperCase | CharacterSet.Digits;
             return GenerateCharFrom(sets);
         }
 
@@ -85,7 +85,7 @@ namespace BriroRex.Core.Cryptography.Random
 
         public string GenerateCharSequence(int length)
         {
-            CharacterSet sets = CharacterSet.Lowercase | CharacterSet.Uppercase | CharacterSet.AlphaNumeric;
+            CharacterSet sets = CharacterSet.LowerCase | CharacterSet.UpperCase | CharacterSet.Digits;
             return GenerateCharSequenceFrom(sets, length);
         }
 

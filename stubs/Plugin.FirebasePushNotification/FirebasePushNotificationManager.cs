@@ -1,0 +1,48 @@
+// Stand-in for Plugin.FirebasePushNotification.FirebasePushNotificationManager (Plugin.FirebasePushNotification
+// package): the device's token is made once, at the first GetTokenAsync.
+// The host's way to deliver a tapped notification: ((FirebasePushNotificationManager)CrossFirebasePushNotification.Current)
+// .OpenNotification(data) raises OnNotificationReceived, then OnNotificationOpened with the data, as the device does
+// when a notification arrives and the user taps it. Call it on the UI thread.
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Plugin.FirebasePushNotification
+{
+    /// <summary>
+    /// The push notification service of this device.
+    /// </summary>
+    public class FirebasePushNotificationManager : IFirebasePushNotification
+    {
+        public event FirebasePushNotificationTokenEventHandler OnTokenRefresh;
+
+        public event FirebasePushNotificationDataEventHandler OnNotificationReceived;
+
+        public event FirebasePushNotificationResponseEventHandler OnNotificationOpened;
+
+        public string Token { get; private set; }
+
+        /// <summary>
+        /// Gives the device's token; the first call makes it and tells <see cref="OnTokenRefresh"/>.
+        /// </summary>
+        public Task<string> GetTokenAsync()
+        {
+            if (Token == null)
+            {
+                Token = "device-" + Guid.NewGuid().ToString("N");
+                OnTokenRefresh?.Invoke(this, new FirebasePushNotificationTokenEventArgs(Token));
+            }
+
+            return Task.FromResult(Token);
+        }
+
+        /// <summary>
+        /// The host's delivery of a notification with its data that the user then taps.
+        /// </summary>
+        public void OpenNotification(IDictionary<string, object> data)
+        {
+            OnNotificationReceived?.Invoke(this, new FirebasePushNotificationDataEventArgs(data));
+            OnNotificationOpened?.Invoke(this, new FirebasePushNotificationResponseEventArgs(data));
+        }
+    }
+}
