@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace BriroRex.Xamarin.Forms.Controls
+{
+    /// <summary>
+    /// The WebView that shows the external sign-in pages.
+    /// </summary>
+    public class SignInWebView : WebView
+    {
+    }
+}
