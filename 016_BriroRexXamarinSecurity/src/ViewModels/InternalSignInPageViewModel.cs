@@ -184,8 +184,8 @@ namespace BriroRex.Xamarin.Security.ViewModels
                     if (response.PropertyErrors != null && response.PropertyErrors.Any())
                     {
                         // Only a property whose name contains "pass" is shown on the password
-                        // field, matched case-sensitively; other property errors are ignored.
-                        BriroRex.Xamarin.Forms.Models.PropertyValidationError passwordError = response.PropertyErrors.Where(pe => pe.Name.Contains("pass")).FirstOrDefault();
+                        // field, matched ignoring case; other property errors are ignored.
+                        BriroRex.Xamarin.Forms.Models.PropertyValidationError passwordError = response.PropertyErrors.Where(pe => pe.Name.Contains("pass", StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                         if (passwordError != null)
                         {
                             PasswordValidationMessage = passwordError.Message;

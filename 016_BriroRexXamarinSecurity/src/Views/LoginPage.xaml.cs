@@ -9,8 +9,6 @@ namespace BriroRex.Xamarin.Security.Views {
     using BriroRex.Xamarin.Forms.Models;
     using BriroRex.Xamarin.Forms.Providers;
     using BriroRex.Xamarin.Forms.Resources.Shared;
-    using BriroRex.Xamarin.Forms.Services;
-    using BriroRex.Xamarin.Forms.Validators;
     using BriroRex.Xamarin.Security.Events;
     using BriroRex.Xamarin.Security.Facade;
     using BriroRex.Xamarin.Security.ViewModels;
