@@ -7,7 +7,6 @@ using BriroRex.Xamarin.Forms.Http;
 using BriroRex.Xamarin.Forms.Providers;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
-using BriroRex.Xamarin.Cms.Extensions;
 using BriroRex.Xamarin.Cms.Wrapper;
 using System;
 
@@ -26,10 +25,10 @@ namespace BriroRex.Xamarin.Cms.Services
         public async Task<IEnumerable<FaqListResItem>> FaqsSyncAsync()
         {
             string url = _apiURLProvider.BasePath() + ApiURLs.FaqsSync;
-            // This header is set on the shared client and stays on it, so later requests through
-            // the same client also carry this date.
-            _briroRexHttpClient.DefaultRequestHeaders.IfModifiedSince = CMSPrefrencesWrapper.FaqsUpdated;
-            var response = await _briroRexHttpClient.GetAsync(url);
+            // The header goes on this request only, not on the shared client.
+            var request = new HttpRequestMessage(HttpMethod.Get, url);
+            request.Headers.IfModifiedSince = CMSPrefrencesWrapper.FaqsUpdated;
+            var response = await _briroRexHttpClient.SendAsync(request);
             if (response.IsSuccessStatusCode)
             {
                 var faqRepository = JsonConvert.DeserializeObject<IEnumerable<FaqListResItem>>(await response.Content.ReadAsStringAsync());

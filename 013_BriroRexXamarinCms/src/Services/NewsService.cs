@@ -28,8 +28,9 @@ namespace BriroRex.Xamarin.Cms.Services
         public async Task<GridData<NewsListResItem>> GetListAsync(NewsListReq newsListReq)
         {
             string url = _apiURLProvider.BasePath() + ApiURLs.NewsSync;
-            _briroRexHttpClient.DefaultRequestHeaders.IfModifiedSince = CMSPrefrencesWrapper.NewsUpdated;
-            var response = await _briroRexHttpClient.GetAsync(url);
+            var request = new HttpRequestMessage(HttpMethod.Get, url);
+            request.Headers.IfModifiedSince = CMSPrefrencesWrapper.NewsUpdated;
+            var response = await _briroRexHttpClient.SendAsync(request);
             if (response.IsSuccessStatusCode)
             {
                 var newsResonse = JsonConvert.DeserializeObject<GridData<NewsListResItem>>(await response.Content.ReadAsStringAsync());

@@ -82,7 +82,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
 				Name = _item.Name;
 				ImageUrl = _item.ThumbnailImageUrl;
 				Published = _item.VisibleFrom.DateTime.ToShortDateString() + " " + _item.VisibleFrom.DateTime.ToShortTimeString();
-				Text = _item.MobileContent + _item.MobileContent;
+				Text = _item.MobileContent;
 
 				// The web button stays hidden unless the item has a non-blank web URL, so
 				// ViewOnWeb only runs with one.

@@ -135,11 +135,11 @@ namespace BriroRex.Xamarin.Cms.ViewModels
 				MessagingCenter.Send<Application, string>(Application.Current, "LoaderPopup", PopupMessages.Loading);
 				var news = await _newsService.GetListAsync(new NewsListReq());
 				MessagingCenter.Send<Application, string>(Application.Current, "LoaderPopup", PopupMessages.Saving);
-				// Server records are stored locally before the list is rebuilt from the database.
-				await _newsRepository.SyncAsync(news.Records);
-
 				if (news != null)
 				{
+					// Server records are stored locally before the list is rebuilt from the database.
+					await _newsRepository.SyncAsync(news.Records);
+
 					// The list is cleared so paging starts over and shows the freshly stored news.
 					if (News != null && News.Any()) News.Clear();
 					await News.LoadMoreAsync();

@@ -303,7 +303,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
                 // question with nothing selected sends an empty list, not null.
                 List<int> multiIds = null;
                 var type = item.Type;
-                if (type == QuestionType.MultipleChoice && item.MultiChoices != null)
+                if (type == QuestionType.MultipleChoices && item.MultiChoices != null)
                 {
                     multiIds = new List<int>();
                     multiIds.AddRange(item.MultiChoices.Where(x => x.IsSelected).Select(x => x.Id).ToList());
@@ -396,7 +396,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
                         }
 
                         break;
-                    case QuestionType.MultipleChoice:
+                    case QuestionType.MultipleChoices:
                         // MultiChoices is created in both constructors, so this check sees an
                         // empty collection here, not null.
                         if (MainModel.MultiChoices.Where(x => x.IsSelected).Count() == 0)
@@ -408,7 +408,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
                         }
 
                         break;
-                    case QuestionType.Free:
+                    case QuestionType.FreeInput:
                         if (string.IsNullOrEmpty(mainModel.FreeInput))
                         {
                             await _pageDialogService.DisplayAlertAsync(string.Empty,
@@ -584,7 +584,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
                         }
 
                         break;
-                    case QuestionType.MultipleChoice:
+                    case QuestionType.MultipleChoices:
                         IsMultipleChoicesControlVisible = true;
                         if (MultiChoices != null)
                         {
@@ -596,7 +596,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
                                 System.Collections.Specialized.NotifyCollectionChangedAction.Add);
                         }
                         break;
-                    case QuestionType.Free:
+                    case QuestionType.FreeInput:
                         IsFreeInputControlVisible = true;
                         break;
                     case QuestionType.Rating:
@@ -638,7 +638,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
                             Value = c.Text
                         }), System.Collections.Specialized.NotifyCollectionChangedAction.Add);
                         break;
-                    case QuestionType.MultipleChoice:
+                    case QuestionType.MultipleChoices:
                         IsMultipleChoicesControlVisible = true;
                         MultiChoices.AddRange(question.Choices.Select(c => new MultiSelectModel
                         {
@@ -647,7 +647,7 @@ namespace BriroRex.Xamarin.Cms.ViewModels
                             IsSelected = false
                         }), System.Collections.Specialized.NotifyCollectionChangedAction.Add);
                         break;
-                    case QuestionType.Free:
+                    case QuestionType.FreeInput:
                         IsFreeInputControlVisible = true;
                         break;
                     case QuestionType.Rating:
