@@ -1,5 +1,5 @@
 using WELVELIN.Mobile.Core.Extensions;
-using WELVELIN.Public.Facade.Models.Games.GameDetailsRes;
+using static WELVELIN.Public.Facade.Models.Games.GameDetailsRes;
 using System.Collections.ObjectModel;
 using System.Linq;
 

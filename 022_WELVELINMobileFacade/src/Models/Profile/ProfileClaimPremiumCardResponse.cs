@@ -5,10 +5,10 @@ using System.Collections.Generic;
 namespace WELVELIN.Mobile.Facade.Models.Profile
 {
     /// <summary>
-    /// Adds validation error lists to the premium card resolve result, so a claim returns either
+    /// Adds validation error lists to the premium card claim result, so a claim returns either
     /// card data or validation errors.
     /// </summary>
-    public class ProfileClaimPremiumCardResponse : ProfileResolvePremiumCardRes, IBaseResponseModel
+    public class ProfileClaimPremiumCardResponse : ProfileClaimPremiumCardRes, IBaseResponseModel
     {
         public IEnumerable<string> ModelErrors { get; set; }
 

@@ -6,11 +6,12 @@ namespace WELVELIN.Mobile.UI.Models
 {
     /// <summary>
     /// Offer list row: prices are pre-formatted with "N2" and joined into a multi-line Price label
-    /// in KM.
+    /// in KM; IsFavourite follows the heart toggle of the row.
     /// </summary>
-    public class CatalogueOfferCommonListItemModel : BindableBase
+    public class CatalogueOfferListItemModel : BindableBase
     {
         private bool isPromotionalPriceVisible = true;
+        private bool isFavourite;
         public int Id { get; set; }
 
         public string Price { get; set; }
@@ -30,13 +31,19 @@ namespace WELVELIN.Mobile.UI.Models
         public string CoverImageImageUrl { get; set; }
 
         public string ShortDescription { get; set; }
+        public bool IsFavourite
+        {
+            get { return isFavourite; }
+            set { SetProperty(ref isFavourite, value); }
+        }
+
         public bool IsPromotionalPriceVisible
         {
             get { return isPromotionalPriceVisible; }
             set { SetProperty(ref isPromotionalPriceVisible, value); }
         }
 
-        public CatalogueOfferCommonListItemModel(CatalogueOfferListResItem catalogueOfferListResItem)
+        public CatalogueOfferListItemModel(CatalogueOfferListResItem catalogueOfferListResItem)
         {
             Id = catalogueOfferListResItem.Id;
             Name = catalogueOfferListResItem.Name;
@@ -54,7 +61,7 @@ namespace WELVELIN.Mobile.UI.Models
             ShortDescription = catalogueOfferListResItem.ShortDescription;
 
             // for things like @'New Line'
-            Price = $"Akcijska cijena@{RegularPrice} KM@@Akcijska cijena@{PromotionalPrice} KM@@Povrat@{CashbackAmount} KM";
+            Price = $"Redovna cijena@{RegularPrice} KM@@Akcijska cijena@{PromotionalPrice} KM@@Povrat@{CashbackAmount} KM";
             // Equal prices hide the promotional line and clear PromotionalPrice; this must run
             // before the Price rebuild below.
             if (catalogueOfferListResItem.PromotionalPrice == catalogueOfferListResItem.RegularPrice)
@@ -64,7 +71,7 @@ namespace WELVELIN.Mobile.UI.Models
             }
             if (!IsPromotionalPriceVisible)
             {
-                Price = $"Akcijska cijena@{RegularPrice} KM@@Povrat@{CashbackAmount} KM";
+                Price = $"Redovna cijena@{RegularPrice} KM@@Povrat@{CashbackAmount} KM";
             }
 
             // "@" marks line breaks, so "@@" leaves an empty line between blocks; a name or price
