@@ -55,7 +55,7 @@ namespace Xamarin.Forms.Platform.Android
 
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) => Http.GetStreamAsync(uri, cancellationToken);
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException("The host has no isolated storage.");
+        public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage();
 
         /// <summary>
         /// Device.OpenUri: prints what the phone would open.
