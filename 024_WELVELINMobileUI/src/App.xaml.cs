@@ -8,7 +8,6 @@ using BriroRex.Xamarin.Forms;
 using BriroRex.Xamarin.Forms.ErrorLogger;
 using BriroRex.Xamarin.Forms.Extensions;
 using BriroRex.Xamarin.Forms.Helpers;
-using BriroRex.Xamarin.Forms.Styles;
 using BriroRex.Xamarin.Forms.ViewModels;
 using BriroRex.Xamarin.Forms.Wrapper;
 using BriroRex.Xamarin.Security;
@@ -20,19 +19,11 @@ using FFImageLoading;
 using FFImageLoading.Config;
 using FFImageLoading.Forms.Platform;
 using WELVELIN.Mobile.UI.Dal.Context;
-using WELVELIN.Mobile.UI.Dal.Models;
-using WELVELIN.Mobile.UI.Extensions;
 using WELVELIN.Mobile.UI.Helpers;
 using WELVELIN.Mobile.UI.Infrastructure.Common;
 using WELVELIN.Mobile.UI.Infrastructure.Imaging;
-using WELVELIN.Mobile.UI.Infrastructure.IOC;
-using WELVELIN.Mobile.UI.NavigationAware;
 using WELVELIN.Mobile.UI.Resources;
 using WELVELIN.Mobile.UI.ViewModels;
-using WELVELIN.Mobile.UI.ViewModels.Common;
-using WELVELIN.Mobile.UI.ViewModels.Home;
-using WELVELIN.Mobile.UI.ViewModels.Products;
-using WELVELIN.Mobile.UI.ViewModels.Registration;
 using WELVELIN.Mobile.UI.Views;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
@@ -56,7 +47,7 @@ namespace WELVELIN.Mobile.UI
 {
     public partial class App : PrismApplication
     {
-        public App()
+        public App(IPlatformInitializer initializer) : base(initializer)
         {
 
             // The locale is stored before SetCultureForResources is called.
@@ -204,21 +195,22 @@ namespace WELVELIN.Mobile.UI
             {
                 var navigationParameters = new NavigationParameters
                 {
-                    { "FromPushNotificationMoreInfo", true },
                     { "PagePrefix", obj.PagePrefix },
                     { "PageIdentifier", obj.PageIdentifier }
                 };
 
                 // The two detail pages get their list page inserted into the path, so that page
-                // sits beneath the details page in the stack.
+                // sits beneath the details page in the stack, and the id under the key they read.
                 var navigationPath = "/MainMenuPage/NavigationPage/";
                 if (obj.PagePrefix == "ProductDetailsPage")
                 {
                     navigationPath += "ProductPage/";
+                    navigationParameters.Add("ProductId", obj.PageIdentifier);
                 }
                 if (obj.PagePrefix == "BranchOfficeDetailsPage")
                 {
                     navigationPath += "BranchOfficePage/";
+                    navigationParameters.Add("BranchOfficeId", obj.PageIdentifier);
                 }
 
                 await NavigationService.NavigateAsync(navigationPath + "/" + obj.PagePrefix, navigationParameters);

@@ -20,6 +20,17 @@ namespace BriroRex.Xamarin.Comm.ContentViews
         private readonly IAppInboxMessageService _appInboxMessageService;
         private readonly IEventAggregator _eventAggregator;
 
+        public AppInboxMessageFeedEntry(IAppInboxMessageRepository appInboxMessageRepository,
+                                        IAppInboxMessageService appInboxMessageService,
+                                        IEventAggregator eventAggregator)
+        {
+            _appInboxMessageRepository = appInboxMessageRepository;
+            _appInboxMessageService = appInboxMessageService;
+            _eventAggregator = eventAggregator;
+
+            InitializeComponent();
+        }
+
         /// <summary>
         /// The changed callback runs only when the value differs from the old one, so a card left
         /// at the default 0 never loads a message.

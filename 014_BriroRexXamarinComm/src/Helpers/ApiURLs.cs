@@ -40,6 +40,9 @@ namespace BriroRex.Xamarin.Comm.Helpers
         public static String ChatMessagesGetNewMessages = "/Api/ChatMessages/GetNewMessages";
         public static String ChatMessagesCreate = "/Api/ChatMessages/Create";
 
+        //ChatRooms
+        public static String ChatRoomsCreate = "/Api/ChatRooms/Create";
+
         //ChatChannelParticipants
         public static String ChatChannelParticipantsGetList = "/Api/ChatChannelParticipants/GetList";
         /// <summary>

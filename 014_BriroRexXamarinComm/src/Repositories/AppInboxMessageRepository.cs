@@ -123,11 +123,12 @@ namespace BriroRex.Xamarin.Comm.Repositories {
         }
 
         /// <summary>
-        /// Writes the row back by its key as read; no field is changed before the update.
+        /// Marks the stored row as viewed now.
         /// </summary>
         public async Task SetViewedAtAsync(int id) {
             var appInboxMessageEntity =
                 await _commDbContext.AppInboxMessages.Where(aim => aim.Id == id).FirstOrDefaultAsync();
+            appInboxMessageEntity.ViewedAt = System.DateTime.UtcNow;
 
             await _commDbContext.UpdateAsync(appInboxMessageEntity);
         }

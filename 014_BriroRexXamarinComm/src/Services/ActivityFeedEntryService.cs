@@ -11,8 +11,7 @@ using Newtonsoft.Json;
 namespace BriroRex.Xamarin.Comm.Services
 {
   /// <summary>
-  /// Fetches the activity feed and keeps the content hash shared with the inbox in step with the
-  /// server.
+  /// Fetches the activity feed and keeps the feed's content hash in step with the server.
   /// </summary>
   public class ActivityFeedEntryService: IActivityFeedEntryService
   {
@@ -28,16 +27,15 @@ namespace BriroRex.Xamarin.Comm.Services
     public async Task<ActivityFeedEntryGetListRes> GetListAsync(ActivityFeedEntryGetListReq req)
     {
       var url = _apiURLProvider.BasePath() + ApiURLs.ActivityFeedEntryGetList;
-      // The stored hash is sent so the server can compare it with its own content. The inbox list
-      // call stores the same preference.
-      req.ContentHash = CommPreferencesWrapper.AppInboxMessageContentHash;
+      // The stored hash is sent so the server can compare it with its own content.
+      req.ContentHash = CommPreferencesWrapper.ActivityFeedEntryContentHash;
       var response = await _briroRexHttpClient.PostAsJsonAsync(url, req);
       if (response.IsSuccessStatusCode)
       {
         // A successful response is assumed to have a body. If it deserializes to null, reading
         // result.ContentHash throws a NullReferenceException.
         var result = JsonConvert.DeserializeObject<ActivityFeedEntryGetListRes>(await response.Content.ReadAsStringAsync());
-        CommPreferencesWrapper.AppInboxMessageContentHash = result.ContentHash;
+        CommPreferencesWrapper.ActivityFeedEntryContentHash = result.ContentHash;
         return result;
       }
       // Any status outside the success range returns null, and the stored hash stays as it was.

@@ -11,7 +11,6 @@ using BriroRex.Xamarin.Forms.Providers;
 using BriroRex.Xamarin.Forms.Http;
 using BriroRex.Xamarin.Forms.Wrapper;
 using Newtonsoft.Json;
-using BriroRex.Xamarin.Forms.Services;
 
 namespace BriroRex.Xamarin.Comm.Services
 {
@@ -73,8 +72,6 @@ namespace BriroRex.Xamarin.Comm.Services
       if (response.IsSuccessStatusCode)
       {
         var result = JsonConvert.DeserializeObject<AppInboxMessageGetListRes>(await response.Content.ReadAsStringAsync());
-        // This writes the same hash preference that the activity feed sends and updates. Both
-        // services therefore share one stored hash.
         CommPreferencesWrapper.AppInboxMessageContentHash = result.ContentHash;
         return result;
       }

@@ -91,13 +91,9 @@ namespace BriroRex.Xamarin.Comm.Services
             return null;
         }
 
-        /// <summary>
-        /// This PUT goes to the same URL constant that GetSettingsUpdateAsync reads with GET, so
-        /// both depend on that one route accepting both verbs.
-        /// </summary>
         public async Task<bool?> UpdateSettingsAsync(ChatChannelParticipantUpdateSettingsReq req)
         {
-            var apiURL = _apiURLProvider.BasePath() + ApiURLs.ChatChannelParticipantsGetSettingsUpdate;
+            var apiURL = _apiURLProvider.BasePath() + ApiURLs.ChatChannelParticipantsUpdateChannelSettings;
 
             // The response is disposed on leaving the method; only the status code is read, and
             // the body is ignored.

@@ -28,8 +28,7 @@ namespace BriroRex.Xamarin.Comm.Services
 
         public async Task<ChatRoomCreateResModel> CreateAsync(ChatRoomCreateReq req)
         {
-            // The room request goes to the ChatMessagesCreate route constant.
-            var apiURL = _apiURLProvider.BasePath() + ApiURLs.ChatMessagesCreate;
+            var apiURL = _apiURLProvider.BasePath() + ApiURLs.ChatRoomsCreate;
             using var response = await _briroRexHttpClient.PostAsJsonAsync(apiURL, req);
             // A null response is checked before its content is read, so no null dereference
             // happens here.

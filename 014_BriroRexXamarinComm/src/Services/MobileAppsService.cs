@@ -1,6 +1,7 @@
 using BriroRex.Comm.Root.Facade.Public.Models.MobileApp;
 using BriroRex.Xamarin.Comm.Facade;
 using BriroRex.Xamarin.Comm.Helpers;
+using BriroRex.Xamarin.Comm.Wrapper;
 using BriroRex.Xamarin.Forms.Extensions;
 using BriroRex.Xamarin.Forms.Http;
 using BriroRex.Xamarin.Forms.Providers;
@@ -59,7 +60,10 @@ namespace BriroRex.Xamarin.Comm.Services
                 var recordsString = await response.Content.ReadAsStringAsync();
                 // A JSON body of "null" deserializes to null, which the caller cannot tell apart
                 // from a failure status.
-                return JsonConvert.DeserializeObject<MobileAppGetConfigurationRes>(recordsString);
+                var result = JsonConvert.DeserializeObject<MobileAppGetConfigurationRes>(recordsString);
+                // The app icon shown on the feed's inbox cards.
+                CommPreferencesWrapper.MobileAppIcon = result?.IconThumbnailUrl;
+                return result;
             }
 
             return null;

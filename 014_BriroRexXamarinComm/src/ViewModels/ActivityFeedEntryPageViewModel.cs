@@ -10,7 +10,6 @@ using BriroRex.Xamarin.Comm.Models;
 using BriroRex.Xamarin.Comm.Models.ActivityFeedEntry;
 using BriroRex.Xamarin.Comm.Wrapper;
 using BriroRex.Xamarin.Forms.Collections;
-using BriroRex.Xamarin.Forms.Controls.Views;
 using BriroRex.Xamarin.Forms.ErrorLogger;
 using BriroRex.Xamarin.Forms.Extensions;
 using BriroRex.Xamarin.Forms.Resources.Shared;

@@ -265,7 +265,7 @@ namespace BriroRex.Xamarin.Comm.ViewModels
 
             // The server pages by either an event id or a message id, never both. The unused one
             // is left at default.
-            ChatMessageListReq req = firstMessage.Type == ChatMessageType.ChatMessageCreatedEvent ?
+            ChatMessageListReq req = firstMessage.Type == ChatMessageType.EventMessage ?
                 new ChatMessageListReq() { ChannelId = _channelId, FirstReceivedMessageId = default, FirstReceivedEventId = firstMessage.Id } :
                 new ChatMessageListReq() { ChannelId = _channelId, FirstReceivedMessageId = firstMessage.Id, FirstReceivedEventId = default };
 
@@ -344,7 +344,7 @@ namespace BriroRex.Xamarin.Comm.ViewModels
                     lastMessage = new ChatMessageListItemModel()
                     {
                         Id = response.Id,
-                        Type = ChatMessageType.ChatMessage
+                        Type = ChatMessageType.ParticipantMessage
                     };
                 }
             }
@@ -401,7 +401,7 @@ namespace BriroRex.Xamarin.Comm.ViewModels
                 // An ordinary message is sent as LastReadMessageId, while LastReceivedMessageId is
                 // always the newest loaded item, which can differ from the anchor right after a
                 // send.
-                var request = lastMessage.Type == ChatMessageType.ChatMessageCreatedEvent ?
+                var request = lastMessage.Type == ChatMessageType.EventMessage ?
                     new ChatNewMessageListReq() { ChannelId = _channelId, LastReceivedMessageId = default, LastReadMessageId = default, LastReceivedEventId = lastMessage?.Id } :
                     new ChatNewMessageListReq() { ChannelId = _channelId, LastReceivedMessageId = ChatMessageItems.OrderByDescending(x => x.SentAt).FirstOrDefault()?.Id, LastReadMessageId = lastMessage?.Id, LastReceivedEventId = default };
 
@@ -584,7 +584,7 @@ namespace BriroRex.Xamarin.Comm.ViewModels
             _accessType = roomDetailsRes.AccessType;
 
             // The join option is offered only for open rooms the user has not joined yet.
-            ShowJoinRoom = _accessType == ChatRoomAccessType.Open && !roomDetailsRes.IsParticipant;
+            ShowJoinRoom = _accessType == ChatRoomAccessType.Public && !roomDetailsRes.IsParticipant;
 
             // The reaction bar needs both membership and the reaction policy. It is only ever
             // switched on here, never off.

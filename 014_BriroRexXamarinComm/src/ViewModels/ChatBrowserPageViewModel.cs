@@ -23,7 +23,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using static BriroRex.Comm.Root.Core.Abstractions.Enumerations;
+using BriroRex.Comm.Root.Core.Abstractions.Enumerations;
 
 namespace BriroRex.Xamarin.Comm.ViewModels
 {
@@ -381,10 +381,8 @@ namespace BriroRex.Xamarin.Comm.ViewModels
                     Device.BeginInvokeOnMainThread(
                         () => AllChannels = chatChannelListItems.ToList());
 
-                    // AllChannels is read straight after BeginInvokeOnMainThread, which may not
-                    // have run yet, so this count can still reflect the previous list.
-                    if (AllChannels.Count == _numberOfChannels)
-                        IsLoadMoreButtonVisible = false;
+                    // A full page means there may be more channels to load.
+                    IsLoadMoreButtonVisible = chatChannelListItems.Count() == _numberOfChannels;
                 }
             }
             catch (Exception ex)

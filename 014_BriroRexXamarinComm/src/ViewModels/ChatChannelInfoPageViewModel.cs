@@ -12,7 +12,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
-using static BriroRex.Comm.Root.Core.Abstractions.Enumerations;
+using BriroRex.Comm.Root.Core.Abstractions.Enumerations;
 
 namespace BriroRex.Xamarin.Comm.ViewModels
 {

@@ -41,6 +41,10 @@ namespace BriroRex.Xamarin.Comm.Views {
             createRoomItem.SetBinding(BindableToolbarItem.IsVisibleProperty, "IsCreateRoomVisible");
             ToolbarItems.Add(createRoomItem);
 
+            var searchItem = new ToolbarItem { IconImageSource = "ic_action_search.png" };
+            searchItem.SetBinding(MenuItem.CommandProperty, "ShowHideSearchCommand");
+            ToolbarItems.Add(searchItem);
+
             var rootLayout = new StackLayout();
             rootLayout.SetDynamicResource(StackLayout.SpacingProperty, "StackLayoutCorrectSpacing");
             rootLayout.SetValue(StackLayout.OrientationProperty, StackOrientation.Vertical);
@@ -123,7 +127,7 @@ namespace BriroRex.Xamarin.Comm.Views {
             loadMoreButton.SetDynamicResource(BriroRexButton.AIBackgroundColorProperty, "SecondaryColor");
             loadMoreButton.SetValue(BriroRexButton.FontSizeProperty, 15d);
             loadMoreButton.SetValue(BriroRexButton.IconSizeProperty, 17d);
-            loadMoreButton.SetValue(Layout.PaddingProperty, new Thickness(0d));
+            loadMoreButton.SetValue(global::Xamarin.Forms.Layout.PaddingProperty, new Thickness(0d));
             loadMoreButton.SetValue(Grid.ColumnProperty, 0);
             loadMoreButton.SetValue(BriroRexButton.IconProperty, "\uF063");
             channelsListView.SetValue(ListView.FooterProperty, loadMoreButton);

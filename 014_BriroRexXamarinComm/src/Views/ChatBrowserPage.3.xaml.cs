@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BriroRex.Xamarin.Comm.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ChatBrowserPage : ContentPage
     {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]

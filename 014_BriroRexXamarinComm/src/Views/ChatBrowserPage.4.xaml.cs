@@ -138,9 +138,7 @@ namespace BriroRex.Xamarin.Comm.Views
         // over the application's dictionary of the same key.
         foreach (var parent in parentValues)
         {
-          // A provider whose Resources were never created is skipped, which avoids building an
-          // empty dictionary just to look a key up.
-          if (parent is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out var value))
+          if (parent is VisualElement element && element.Resources.TryGetValue(key, out var value))
             return value;
           if (parent is ResourceDictionary dictionary && dictionary.TryGetValue(key, out var dictionaryValue))
             return dictionaryValue;

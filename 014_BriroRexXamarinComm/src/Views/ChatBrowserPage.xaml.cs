@@ -10,5 +10,21 @@ namespace BriroRex.Xamarin.Comm.Views {
 			// Builds the layout from the markup; named elements are unset before this.
 			InitializeComponent ( );
 		}
+
+		/// <summary>
+		/// The channel card of the list; its bindings look up resources and the page's name scope
+		/// on this page.
+		/// </summary>
+		private object LoadChannelTemplate ( ) {
+			return new ChatRoomCellTemplate { parentValues = new object[] { this } }.LoadDataTemplate ( );
+		}
+
+		private object LoadTagResultTemplate ( ) {
+			return CreateResultTagTemplate ( ).CreateContent ( );
+		}
+
+		private sealed partial class ChatRoomCellTemplate {
+			internal object[] parentValues;
+		}
 	}
 }

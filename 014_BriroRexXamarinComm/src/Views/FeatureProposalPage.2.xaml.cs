@@ -5,19 +5,13 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Prism.Behaviors;
 using Prism.Navigation;
-using BriroRex.Xamarin.Comm.Common;
-using BriroRex.Xamarin.Models.Cache;
-using BriroRex.Xamarin.Forms.Mvvm;
 using BriroRex.Xamarin.Forms.SfConverters;
 using Syncfusion.ListView.XForms;
 using Syncfusion.XForms.Buttons;
 using Syncfusion.XForms.ComboBox;
-using BriroRex.Xamarin.Comm.Infrastructure.Messages;
-using BriroRex.Xamarin.Comm.Models.Common;
 using BriroRex.Xamarin.Comm.ViewModels;
 using BriroRex.Xamarin.Forms.Controls;
 using BriroRex.Xamarin.Comm.Infrastructure.I18n;
-using BriroRex.Xamarin.Comm.Infrastructure.Settings;
 
 namespace BriroRex.Xamarin.Comm.Views
 {
@@ -50,7 +44,7 @@ namespace BriroRex.Xamarin.Comm.Views
 			{
 				{ "ItemTappedEventArgs", itemTappedConverter },
 				{ "SelectionChangedEventArgs", selectionChangedConverter },
-				{ "featureProposalDataTemplate", new DataTemplate(CreateFeatureProposalItemView) }
+				{ "featureProposalDataTemplate", new DataTemplate(CreateFeatureProposalCell) }
 			};
 
 			Title = "FeatureProposalPageResource_Title".LocalizedString();
@@ -146,8 +140,8 @@ namespace BriroRex.Xamarin.Comm.Views
 			listView.LoadMorePosition = LoadMorePosition.Bottom;
 			listView.SetBinding(SfListView.LoadMoreCommandProperty, "LoadMoreItemsCommand");
 			listView.SetDynamicResource(SfListView.ItemTemplateProperty, "featureProposalDataTemplate");
-			listView.FooterTemplate = new DataTemplate(CreateListFooterView);
-			listView.HeaderTemplate = new DataTemplate(CreateListHeaderView);
+			listView.FooterTemplate = CreateListViewFooterTemplate();
+			listView.HeaderTemplate = CreateListViewHeaderTemplate();
 			var itemTappedBehavior = new EventToCommandBehavior
 			{
 				EventName = "ItemTapped",
@@ -160,76 +154,9 @@ namespace BriroRex.Xamarin.Comm.Views
 			Content = mainLayout;
 		}
 
-		#region > Events <
-
-		/// <summary>
-		/// Raises the appearing event.
-		/// </summary>
-		protected override void OnAppearing()
-		{
-			base.OnAppearing();
-
-			// Subscribing here and unsubscribing in OnDisappearing keeps only the visible page
-			// handling details messages, so a page left on the back stack never navigates twice.
-			MessagingCenter.Subscribe<OpenDetailsPageMessage>(this, MessageTypes.OpenFeatureProposalDetailsPage, OpenFeatureProposalDetailsPage);
-
-			// Tells listeners the scan page is visible; OnDisappearing sends false to match.
-			MessagingCenter.Send(new ScanPageVisibilityMessage(true), MessageTypes.ScanPageVisibility);
-
-			// Closing the status combo box applies only when the view model has exactly one asset;
-			// a null Assets list leaves the box untouched.
-			if (BindingContext is FeatureProposalPageViewModel vm
-				&& vm.Assets?.Count == 1)
-			{
-				comboBox.IsOpen = false;
-			}
-		}
-
-		protected override void OnDisappearing()
-		{
-			base.OnDisappearing();
-
-			MessagingCenter.Unsubscribe<OpenDetailsPageMessage>(this, MessageTypes.OpenFeatureProposalDetailsPage);
-
-			MessagingCenter.Send(new ScanPageVisibilityMessage(false), MessageTypes.ScanPageVisibility);
-		}
-
-
-		/// <summary>
-		/// Opens the feature proposal details page.
-		/// </summary>
-		public void OpenFeatureProposalDetailsPage(OpenDetailsPageMessage obj)
-		{
-			// Other pages share this message type, so only feature proposal details requests are
-			// handled here.
-			if (obj.DetailsPageType != DetailsPageTypes.FeatureProposalDetails)
-			{
-				return;
-			}
-
-			// The web module is set up from the message's JSON before navigation, so the details
-			// page opens with it ready.
-			AppSettingsManager.CreateAndSetupWebModuleFromJson(obj.ModuleJson);
-			if (obj.ItemId > 0)
-				this.Navigation.NavigateAsync(nameof(FeatureProposalDetailsPage), (nameof(FeatureProposal.ID), obj.ItemId));
-			else
-				this.Navigation.NavigateAsync(nameof(FeatureProposalDetailsPage), (nameof(FeatureProposal.ID), obj.ItemId));
-		}
-
-		/// <summary>
-		/// Adds the photo.
-		/// </summary>
-		public void AddPhoto()
-		{
-			var vm = BindingContext as FeatureProposalPageViewModel;
-
-			// The file name has two-digit year and 12-hour time without AM/PM, so 9:05:07 AM and
-			// PM on the same day give the same name.
-			string filename = DateTime.Now.ToString("MMddyy_hhmmss") + ".jpg";
-			this.Navigation.NavigateAsync((nameof(CameraPage), (KnownNavigationParameters.XamlParam, (object)new TakenPhotoParam(filename) { IsPickerView = false })));
-		}
-
-		#endregion < Events >
-	
+		// OnAppearing/OnDisappearing (details and scan-page messages), OpenFeatureProposalDetailsPage
+		// and AddPhoto (CameraPage) used only types of another app (OpenDetailsPageMessage,
+		// MessageTypes, ScanPageVisibilityMessage, DetailsPageTypes, AppSettingsManager, CameraPage,
+		// TakenPhotoParam, FeatureProposalPageViewModel.Assets): left out of the build, see README.
 	}
 }

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BriroRex.Xamarin.Comm.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FeatureProposalPage : ContentPage
     {
         /// <summary>

@@ -4,14 +4,8 @@ using Xamarin.Forms.Xaml;
 
 namespace BriroRex.Xamarin.Comm.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class FeatureProposalPage : ContentPage
     {
-        public FeatureProposalPage()
-        {
-            InitializeComponent();
-        }
-
         private static DataTemplate CreateListViewFooterTemplate()
         {
             // The factory builds a fresh BoxView each time the template is used, so footers never

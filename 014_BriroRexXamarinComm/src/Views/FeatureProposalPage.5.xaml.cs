@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace BriroRex.Xamarin.Comm.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class FeatureProposalPage : ContentPage
 	{
 		/// <summary>
@@ -12,7 +11,7 @@ namespace BriroRex.Xamarin.Comm.Views
 		/// and cards. Bindings resolve against the header's binding context, which is expected to
 		/// expose the visibility and message properties named below.
 		/// </summary>
-		private static DataTemplate CreateListViewHeaderTemplate()
+		internal static DataTemplate CreateListViewHeaderTemplate()
 		{
 			return new DataTemplate(() =>
 			{

@@ -1,19 +1,13 @@
-using BriroRex.Comm.Utils;
-using BriroRex.Core.Utils;
 using BriroRex.Xamarin.Comm.Infrastructure;
-using BriroRex.Xamarin.Comm.Infrastructure.Constants;
 using BriroRex.Xamarin.Comm.Infrastructure.I18n;
-using BriroRex.Xamarin.Comm.Interfaces;
 using BriroRex.Xamarin.Comm.Localization;
 using BriroRex.Xamarin.Comm.ViewModels;
 using BriroRex.Xamarin.Forms;
 using BriroRex.Xamarin.Forms.SfConverters;
-using BriroRex.Xamarin.Security.Managers;
 using Prism.Behaviors;
 using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using ComboBox = Syncfusion.XForms.ComboBox;
 using SfChipGroup = Syncfusion.XForms.Buttons.SfChipGroup;
@@ -56,7 +50,7 @@ namespace BriroRex.Xamarin.Comm.Views
             this.Resources.Add("ItemTappedEventArgs", itemTappedConverter);
             this.Resources.Add("SelectionChangedEventArgs", selectionChangedConverter);
             
-            var DatatemplateData = new DataTemplate(LoadFeatureProposalTemplate);
+            var DatatemplateData = new DataTemplate(new FeatureProposalItemTemplate().LoadDataTemplate);
             this.Resources.Add("featureProposalDataTemplate",DatatemplateData);
 
             var contentLayout = new StackLayout { Orientation = StackOrientation.Vertical };
@@ -150,8 +144,9 @@ namespace BriroRex.Xamarin.Comm.Views
                 AutoFitMode = AutoFitMode.DynamicHeight,
                 LoadMoreOption = LoadMoreOption.Manual,
                 LoadMorePosition = LoadMorePosition.End,
-                FooterTemplate = new DataTemplate(LoadFooterTemplate),
-                HeaderTemplate = new DataTemplate(LoadHeaderTemplate)
+                FooterTemplate = CreateListViewFooterTemplate(),
+                // The same three message cards as the personal .xaml (left out of the build).
+                HeaderTemplate = FeatureProposalPage.CreateListViewHeaderTemplate()
             };
             featureProposalsListView.SetBinding(SfListView.ItemsSourceProperty, "FeatureProposals");
             featureProposalsListView.SetDynamicResource(SfListView.SelectionBackgroundColorProperty, "ListViewSelectionColor");

@@ -5,18 +5,10 @@ namespace BriroRex.Xamarin.Comm.Views {
     /// FeatureProposalPersonalPage
     /// </summary>
     [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("Views\\FeatureProposalPersonalPage.xaml")]
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class FeatureProposalPersonalPage : global::Xamarin.Forms.ContentPage {
         
-        /// <summary>
-        /// FeatureProposalPersonalPage.InitializeComponent
-        /// </summary>
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Forms.Build.Tasks.XamlG", "6.0.0.0")]
-        private void InitializeComponent() {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(FeatureProposalPersonalPage));
-        }
-        
+        // The XamlG InitializeComponent of the .xaml (left out of the build) is replaced by the
+        // code-built one in FeatureProposalPersonalPage.2.
         /// <summary>
         /// Template for the list footer: a box view styled by the shared footer style.
         /// </summary>

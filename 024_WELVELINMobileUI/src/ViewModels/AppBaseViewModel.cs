@@ -84,9 +84,9 @@ namespace WELVELIN.Mobile.UI.ViewModels
 
                         if (response != null)
                         {
-                            // Any status other than Complete, including new enum values, shows the
+                            // Any status other than Completed, including new enum values, shows the
                             // warning.
-                            if(response.CompletionStatus == ProfileCompletionStatus.Complete)
+                            if(response.CompletionStatus == ProfileCompletionStatus.Completed)
                             {
                                 IsProfileUpdateWarrningVisible = false;
                             }

@@ -158,7 +158,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
 
             // Only ever set to true; a later load of a non-cashback game on the same instance
             // would keep it true.
-            if (gameDetailsResponse.Type == GameType.Cashback)
+            if (gameDetailsResponse.Type == GameType.CashbackBenefit)
             {
                 this.IsCashbackBenefitType = true;
             }

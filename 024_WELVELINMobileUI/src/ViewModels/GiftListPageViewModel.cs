@@ -51,12 +51,12 @@ namespace WELVELIN.Mobile.UI.ViewModels
         {
             if (tappedItem != null)
             {
-                // Only New and Claimed gifts open the details page; Expired and Redeemed taps do
+                // Only Unopened and Claimed gifts open the details page; Expired and Opened taps do
                 // nothing.
-                if (tappedItem.Status == GiftStatus.New || tappedItem.Status == GiftStatus.Claimed)
+                if (tappedItem.Status == GiftStatus.Unopened || tappedItem.Status == GiftStatus.Claimed)
                 {
                     await this._navigationService.NavigateAsync(
-                        nameof(Views.Gift.GiftDetailsPage),
+                        nameof(Views.GiftDetailsPage),
                         new NavigationParameters
                         {
                             { "Id", tappedItem.Id },
@@ -92,7 +92,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
                         // Icon glyph per status; any other status leaves Icon unset.
                         switch (item.Status)
                         {
-                            case GiftStatus.New:
+                            case GiftStatus.Unopened:
                                 listItem.Icon = "\uf06b";
                                 break;
 
@@ -104,7 +104,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
                                 listItem.Icon = "\uf467";
                                 break;
 
-                            case GiftStatus.Redeemed:
+                            case GiftStatus.Opened:
                                 listItem.Icon = "\uf1da";
                                 break;
                         }

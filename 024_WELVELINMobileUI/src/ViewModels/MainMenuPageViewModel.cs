@@ -339,7 +339,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
                 SecurityPreferencesWrapper.AccessToken = string.Empty;
                 WELVELINPreferencesWrapper.VirtualCardNumber = string.Empty;
 
-                await _navigationService.NavigateAsync("NavigationPage/PreregistrationPage", new NavigationParameters
+                await _navigationService.NavigateAsync("/NavigationPage/PreregistrationPage", new NavigationParameters
                 {
                     {
                         "PreregistrationEnabledVendors",
@@ -356,7 +356,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
 
                 if (IsProfileUpdateWarrningVisible)
                 {
-                    if (await _pageDialogService.DisplayAlertAsync(string.Empty, WELVELIN.Mobile.UI.Resources.Shared.Labels.SurveyWarrning, WELVELIN.Mobile.UI.Resources.Shared.Buttons.Yes, WELVELIN.Mobile.UI.Resources.Shared.Buttons.No))
+                    if (await _pageDialogService.DisplayAlertAsync(string.Empty, global::WELVELIN.Mobile.UI.Resources.Shared.Labels.SurveyWarrning, global::WELVELIN.Mobile.UI.Resources.Shared.Buttons.Yes, global::WELVELIN.Mobile.UI.Resources.Shared.Buttons.No))
                     {
                         await _navigationService.NavigateAsync("NavigationPage/ProfilePage");
                     }

@@ -13,7 +13,6 @@ using Xamarin.Forms;
 using WELVELIN.Public.Facade.Models.CatalogueOffer;
 using WELVELIN.Mobile.Core;
 using BriroRex.Xamarin.Forms.Resources.Shared;
-using WELVELIN.Public.Facade.Models.Shared;
 
 namespace WELVELIN.Mobile.UI.ViewModels
 {
@@ -168,7 +167,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
 
             // Each label is a caption, a line break, then the amount with the KM suffix, e.g.
             // "Povrat", newline, "3.00 KM".
-            RegularPrice = "Akcijska cijena"+Environment.NewLine + _regularPrice + " KM";
+            RegularPrice = "Redovna cijena"+Environment.NewLine + _regularPrice + " KM";
             PromotionalPrice = "Akcijska cijena"+Environment.NewLine + _promotionalPrice + " KM";
             CashbackAmount = "Povrat"+Environment.NewLine+ _cashbackAmount + " KM";
            

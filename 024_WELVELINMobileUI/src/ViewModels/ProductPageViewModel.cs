@@ -23,7 +23,6 @@ using WELVELIN.Public.Facade.Models.ProductCategory;
 using Rg.Plugins.Popup.Services;
 using BriroRex.Xamarin.Forms.Resources.Shared;
 using Xamarin.Forms.Extended;
-using WELVELIN.Public.Facade.Models.Shared;
 
 namespace WELVELIN.Mobile.UI.ViewModels
 {

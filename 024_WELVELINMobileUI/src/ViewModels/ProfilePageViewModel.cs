@@ -260,9 +260,9 @@ namespace WELVELIN.Mobile.UI.ViewModels
                     _profileUpdateReq.Gender = Gender.Female;
                 }
 
-                if (SelectedGender == Core.Enums.Gender.Other)
+                if (SelectedGender == Core.Enums.Gender.NotSpecified)
                 {
-                    _profileUpdateReq.Gender = Gender.NA;
+                    _profileUpdateReq.Gender = Gender.NotSpecified;
                 }
             }
             _profileUpdateReq.DateOfBirth = DateOfBirth;
@@ -348,9 +348,9 @@ namespace WELVELIN.Mobile.UI.ViewModels
                     SelectedGender = Core.Enums.Gender.Female;
                 }
 
-                if (profileGetUpdateRes.Gender == Gender.NA)
+                if (profileGetUpdateRes.Gender == Gender.NotSpecified)
                 {
-                    SelectedGender = Core.Enums.Gender.Other;
+                    SelectedGender = Core.Enums.Gender.NotSpecified;
                 }
             }
             Hobby = profileGetUpdateRes.Hobby;

@@ -69,12 +69,12 @@ namespace WELVELIN.Mobile.UI.Views
             var noParticipationLabel = new Label { HorizontalTextAlignment = TextAlignment.Center };
             noParticipationLabel.SetBinding(IsVisibleProperty, new Binding("IsUserParticipating", converter: inverseBoolean));
             noParticipationLabel.SetDynamicResource(StyleProperty, "BodyLabelStyle");
-            noParticipationLabel.SetDynamicResource(MarginProperty, "UniversalBigMarginStyle");
+            noParticipationLabel.SetDynamicResource(View.MarginProperty, "UniversalBigMarginStyle");
             noParticipationLabel.Text = Translate("GameDetailsPageResource_NoParticipationText");
             participationLayout.Children.Add(noParticipationLabel);
 
             var participationGrid = new Grid { ColumnSpacing = 0d };
-            participationGrid.SetDynamicResource(MarginProperty, "UniversalBigMarginStyle");
+            participationGrid.SetDynamicResource(View.MarginProperty, "UniversalBigMarginStyle");
             participationGrid.SetBinding(IsVisibleProperty, "IsUserParticipating");
             participationGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             participationGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(13, GridUnitType.Star) });
@@ -121,7 +121,7 @@ namespace WELVELIN.Mobile.UI.Views
 
             // Duration section
             var durationGrid = new Grid { ColumnSpacing = 0d };
-            durationGrid.SetDynamicResource(MarginProperty, "UniversalBigMarginStyle");
+            durationGrid.SetDynamicResource(View.MarginProperty, "UniversalBigMarginStyle");
             durationGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             durationGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(13, GridUnitType.Star) });
             durationGrid.RowDefinitions.Add(new RowDefinition());
@@ -192,7 +192,7 @@ namespace WELVELIN.Mobile.UI.Views
             roundsLayout.SetDynamicResource(StackLayout.SpacingProperty, "StackLayoutCorrectSpacing");
 
             var roundsGrid = new Grid { ColumnSpacing = 0d };
-            roundsGrid.SetDynamicResource(MarginProperty, "UniversalBigMarginStyle");
+            roundsGrid.SetDynamicResource(View.MarginProperty, "UniversalBigMarginStyle");
             roundsGrid.SetBinding(IsVisibleProperty, "AreGameRoundsVisible");
             roundsGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
             roundsGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(13, GridUnitType.Star) });
@@ -224,7 +224,7 @@ namespace WELVELIN.Mobile.UI.Views
             roundsList.SetBinding(BindableLayout.ItemsSourceProperty, "GameRounds");
             Grid.SetRow(roundsList, 1);
             Grid.SetColumn(roundsList, 1);
-            BindableLayout.SetItemTemplate(roundsList, new DataTemplate(LoadGameRoundTemplate));
+            BindableLayout.SetItemTemplate(roundsList, new DataTemplate(new CycleItemTemplate { root = this }.LoadDataTemplate));
             roundsGrid.Children.Add(roundsList);
 
             roundsLayout.Children.Add(roundsGrid);
@@ -235,7 +235,7 @@ namespace WELVELIN.Mobile.UI.Views
             rulesButton.SetBinding(IsVisibleProperty, new Binding("RulesUrl", converter: emptyValueVisibility));
             rulesButton.Text = Translate("GameDetailsPageResource_RulesUrl");
             rulesButton.SetBinding(BriroRexButton.CommandProperty, "OpenRulesUrlCommand");
-            rulesButton.SetDynamicResource(MarginProperty, "GameDescriptionCardMarginStyle");
+            rulesButton.SetDynamicResource(View.MarginProperty, "GameDescriptionCardMarginStyle");
             rulesButton.SetValue(BriroRexButton.IconProperty, "\uF37E");
             rulesButton.SetValue(BriroRexButton.AIHeightRequestProperty, 35d);
             rulesButton.SetDynamicResource(BriroRexButton.IconFontFamilyProperty, "faProSolid");

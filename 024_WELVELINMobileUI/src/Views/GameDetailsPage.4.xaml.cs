@@ -5,6 +5,8 @@ namespace WELVELIN.Mobile.UI.Views {
 
     public partial class GameDetailsPage : global::Xamarin.Forms.ContentPage {
         private sealed partial class CycleItemTemplate {
+            internal GameDetailsPage root;
+
             /// <summary>
             /// Builds one draw-cycle entry per item; every binding path below resolves against that
             /// cycle item as the binding context.
@@ -97,7 +99,7 @@ namespace WELVELIN.Mobile.UI.Views {
                 rewardsLayout.Orientation = StackOrientation.Vertical;
                 Grid.SetRow(rewardsLayout, 3);
                 Grid.SetColumn(rewardsLayout, 1);
-                var rewardTemplate = new RewardItemTemplate();
+                var rewardTemplate = new w.y();
                 // The reward template receives the same root reference as this template, so nested
                 // reward items keep access to the page.
                 rewardTemplate.root = root;

@@ -80,7 +80,7 @@ namespace WELVELIN.Mobile.UI.Views
             var tagsLayout = new RepeatableWrapLayout();
             tagsLayout.SetBinding(RepeatableWrapLayout.ItemsSourceProperty, "TagsResult");
             tagsLayout.SetValue(WrapLayout.SpacingProperty, 2d);
-            tagsLayout.SetValue(RepeatableWrapLayout.ItemTemplateProperty, new DataTemplate(LoadTagTemplate));
+            tagsLayout.SetValue(RepeatableWrapLayout.ItemTemplateProperty, CreateSearchTagTemplate());
 
             var clearButtonsGrid = new Grid { RowSpacing = 0 };
             clearButtonsGrid.SetDynamicResource(View.MarginProperty, "SearchButtonsMargin");
@@ -116,7 +116,7 @@ namespace WELVELIN.Mobile.UI.Views
                 Style = (Style)Application.Current.Resources["BaseListViewStyle"],
                 Footer = listFooter,
                 Header = listHeader,
-                ItemTemplate = new DataTemplate(LoadProductTemplate)
+                ItemTemplate = new DataTemplate(LoadDataTemplate)
             };
             productsListView.SetBinding(ListView.ItemsSourceProperty, "Products");
             productsListView.SetBinding(ListView.SelectedItemProperty, "SelectedItem");

@@ -6,9 +6,14 @@ using Xamarin.Forms.Xaml;
 
 namespace WELVELIN.Mobile.UI.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductPage : ContentPage
     {
+        /// <summary>
+        /// The page itself, set when the page is built, so a product cell reaches the page's view
+        /// model for the favourite command.
+        /// </summary>
+        private ProductPage ProductContentPage;
+
         /// <summary>
         /// Builds one product card cell in code; the returned object is a ViewCell, so it is meant
         /// as the content of a list item template, created once per item and bound to that item.
@@ -72,9 +77,8 @@ namespace WELVELIN.Mobile.UI.Views
                 checkBox.SetBinding(BriroRex.Xamarin.Forms.Controls.CheckboxControl.IsSelectedProperty, isSelectedBinding);
 
                 // The cell's binding context is the product, so the command is reached through the
-                // page found by name; if no element named ProductContentPage exists at build time,
-                // the source is null and the click binding does nothing.
-                var clickedCommandBinding = new Binding("BindingContext.FavouriteChangedCommand", source: FindByName("ProductContentPage"));
+                // page's own binding context.
+                var clickedCommandBinding = new Binding("BindingContext.FavouriteChangedCommand", source: ProductContentPage);
 
                 checkBox.SetBinding(BriroRex.Xamarin.Forms.Controls.CheckboxControl.ClickedProperty, clickedCommandBinding);
                 checkBox.VerticalOptions = LayoutOptions.StartAndExpand;

@@ -1,7 +1,5 @@
 using BriroRex.Xamarin.Forms.ViewModels;
 using WELVELIN.Mobile.Facade.Services;
-using WELVELIN.Mobile.UI.Infrastructure.Services;
-using WELVELIN.Mobile.UI.ReportIssue;
 using WELVELIN.Public.Facade.Models.CasbackBalance;
 using Prism.Mvvm;
 

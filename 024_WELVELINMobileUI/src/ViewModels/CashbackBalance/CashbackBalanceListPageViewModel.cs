@@ -2,8 +2,6 @@ using WELVELIN.Mobile.Facade.Services;
 using WELVELIN.Mobile.UI.Resources.Shared;
 using WELVELIN.Public.Facade.Models.CasbackBalance;
 
-using BriroRex.Core.Extensions;
-using BriroRex.Xamarin.Security.Abstractions;
 using BriroRex.Xamarin.Security.Facade;
 using BriroRex.Xamarin.Forms.Extensions;
 using BriroRex.Xamarin.Forms.ErrorLogger;
@@ -18,7 +16,6 @@ using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using WELVELIN.Public.Facade.Models.Profile;
-using APIError = BriroRex.Comm.Abstractions.APIError;
 
 namespace WELVELIN.Mobile.UI.ViewModels.CashbackBalance
 {
