@@ -112,6 +112,12 @@ namespace WELVELIN.Mobile.UI.ViewModels
                     OperatingSystem = HelperMethods.GetDeviceType(),
                     ClientAppIdentifier = "Loyalty"
                 });
+                // The configuration keeps the app icon that the feed's inbox cards show.
+                await _mobileAppsService.GetConfigurationAsync(new MobileAppGetConfigurationReq
+                {
+                    OperatingSystem = HelperMethods.GetDeviceType(),
+                    ClientAppIdentifier = "Loyalty"
+                });
 
                 // Version comparison is numeric per component, e.g. 1.10.0 is newer than 1.9.3,
                 // which a plain string comparison would get wrong.

@@ -4,12 +4,13 @@ namespace BriroRex.Xamarin.Forms.Controls
 {
     /// <summary>
     /// A ToolbarItem with IsVisible: hidden, it takes itself out of its page's ToolbarItems; shown,
-    /// it puts itself back.
+    /// it puts itself back. The change waits for the UI queue, since a binding may set IsVisible
+    /// while the page walks its ToolbarItems.
     /// </summary>
     public class BindableToolbarItem : ToolbarItem
     {
         public static readonly BindableProperty IsVisibleProperty = BindableProperty.Create(nameof(IsVisible), typeof(bool), typeof(BindableToolbarItem), true,
-            propertyChanged: (b, o, n) => ((BindableToolbarItem)b).UpdateVisibility());
+            propertyChanged: (b, o, n) => Device.BeginInvokeOnMainThread(((BindableToolbarItem)b).UpdateVisibility));
 
         private Page _page;
 

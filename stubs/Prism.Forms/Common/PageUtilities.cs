@@ -50,13 +50,15 @@ namespace Prism.Common
             return Leaf(modals?.Count > 0 ? modals[modals.Count - 1] : main);
         }
 
-        /// <summary>The page shown inside a container: a flyout's detail, a navigation page's current page.</summary>
+        /// <summary>The page shown inside a container: a flyout's detail, a navigation page's or tabbed page's current page.</summary>
         public static Page Leaf(Page page)
         {
             if (page is FlyoutPage flyout && flyout.Detail != null)
                 return Leaf(flyout.Detail);
             if (page is NavigationPage navigation && navigation.CurrentPage != null)
                 return Leaf(navigation.CurrentPage);
+            if (page is TabbedPage tabs && tabs.CurrentPage != null)
+                return Leaf(tabs.CurrentPage);
             return page;
         }
 
@@ -65,6 +67,7 @@ namespace Prism.Common
         {
             IEnumerable<Page> children = page is NavigationPage navigation ? navigation.Navigation.NavigationStack
                 : page is FlyoutPage flyout ? new[] { flyout.Flyout, flyout.Detail }
+                : page is TabbedPage tabs ? tabs.Children
                 : Enumerable.Empty<Page>();
             return new[] { page }.Concat(children.Where(c => c != null).SelectMany(Tree));
         }

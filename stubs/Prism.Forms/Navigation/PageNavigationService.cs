@@ -17,8 +17,9 @@ namespace Prism.Navigation
     /// page names, each with its own query; empty names are skipped. A leading '/' or a scheme (<c>app:///</c>, or
     /// <c>file:///</c> as .NET writes an absolute "/X") replaces the main page; each leading <c>..</c> goes back one
     /// page. Each named page then goes onto the popup stack when it is a PopupPage; into the Detail when navigating
-    /// from a FlyoutPage; onto the NavigationPage navigated from, unless modal navigation is asked or the page is
-    /// itself a container; else modally. The parameters, with a page's own query, reach every page of the path.
+    /// from a FlyoutPage; onto the NavigationPage navigated from (or holding the tabs navigated from), unless modal navigation is asked or the page is
+    /// itself a container; else modally. The parameters, with a page's own query, reach every page of the path
+    /// and a TabbedPage's current tab.
     /// Going back closes the top popup while there is one, whichever page's service is asked.
     /// </summary>
     internal class PageNavigationService : INavigationService
@@ -132,7 +133,11 @@ namespace Prism.Navigation
                 PageUtilities.Destroy(page);
             PageUtilities.Show(shownBefore, PageUtilities.VisiblePage(false));
             foreach (var (page, pageParameters) in reached)
+            {
                 PageUtilities.Invoke<INavigatedAware>(page, a => a.OnNavigatedTo(pageParameters));
+                if (page is TabbedPage tabs)
+                    PageUtilities.Invoke<INavigatedAware>(tabs.CurrentPage, a => a.OnNavigatedTo(pageParameters));
+            }
         }
 
         private async Task<Page> CreatePageAsync(string name, INavigationParameters parameters)
@@ -180,7 +185,8 @@ namespace Prism.Navigation
             {
                 if (from is PopupPage)
                     from = PageUtilities.VisiblePage(false);
-                var navigation = from as NavigationPage ?? from.Parent as NavigationPage;
+                var holder = from.Parent as TabbedPage ?? from;
+                var navigation = from as NavigationPage ?? holder.Parent as NavigationPage;
                 if (modal != true && navigation != null && !(page is NavigationPage || page is FlyoutPage))
                     await navigation.PushAsync(page, animated);
                 else
