@@ -1,6 +1,7 @@
 using System;
 using Android.Content;
 using Android.OS;
+using BriroRex.Xamarin.Forms.Controls;
 using Java.Lang;
 using WELVELIN.Mobile.Droid.Renderers;
 using Xamarin.Forms;

@@ -114,6 +114,7 @@ namespace Xamarin.Forms.Platform.Android
             foreach (var page in now.Except(shown))
             {
                 page.PropertyChanged += OnPagePropertyChanged;
+                AddRenderers(page);
                 page.SendAppearing();
             }
             shown = now;
@@ -150,10 +151,12 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         /// <summary>
-        /// Renderers for the appearing page's elements, and for elements added to it later.
+        /// Marks the appearing page as on the platform; renderers for its elements, and for elements added to it later.
         /// </summary>
         private static void AddRenderers(Page page)
         {
+            // A page on the platform shows its alerts and action sheets.
+            page.IsPlatformEnabled = true;
             if (!Watched.TryGetValue(page, out _))
             {
                 Watched.Add(page, null);
