@@ -12,6 +12,8 @@ using WELVELIN.Mobile.Droid;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("WELVELIN.Tests")]
+
 namespace AndroidHost
 {
     public static class Program
@@ -77,7 +79,7 @@ namespace AndroidHost
         /// <summary>
         /// Does one command on the UI thread; false when the line is no command.
         /// </summary>
-        private static bool Run(string line, Screen screen, global::Android.App.Activity activity)
+        internal static bool Run(string line, Screen screen, global::Android.App.Activity activity)
         {
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             var item = words.Length > 1 && int.TryParse(words[1], out var number) ? screen[number] : null;
