@@ -16,10 +16,11 @@ namespace Prism.Navigation
     /// Navigates from its page (the application's own service: from the page on screen). A URI is split at '/' into
     /// page names, each with its own query; empty names are skipped. A leading '/' or a scheme (<c>app:///</c>, or
     /// <c>file:///</c> as .NET writes an absolute "/X") replaces the main page; each leading <c>..</c> goes back one
-    /// page. Each named page then goes onto the popup stack when it is a PopupPage; into the Detail when navigating
-    /// from a FlyoutPage; onto the NavigationPage navigated from (or holding the tabs navigated from), unless modal navigation is asked or the page is
-    /// itself a container; else modally. The parameters, with a page's own query, reach every page of the path
-    /// and a TabbedPage's current tab.
+    /// page (from the root of a NavigationPage: the next page is pushed, then that root removed). Each named page
+    /// then goes onto the popup stack when it is a PopupPage; into the Detail when navigating from a FlyoutPage; onto
+    /// the NavigationPage navigated from (or holding the tabs navigated from), unless modal navigation is asked or the
+    /// page is itself a container; else modally. The parameters, with a page's own query, reach every page of the
+    /// path and a TabbedPage's current tab.
     /// Going back closes the top popup while there is one, whichever page's service is asked.
     /// </summary>
     internal class PageNavigationService : INavigationService
@@ -74,10 +75,15 @@ namespace Prism.Navigation
                 var shown = PageUtilities.VisiblePage(false);
                 var removed = new List<Page>();
                 var from = absolute ? null : left;
+                Page under = null;
                 for (; !absolute && segments.Count > 0 && segments[0] == ".."; segments.RemoveAt(0))
                 {
                     removed.Add(from);
-                    from = await BackAsync(from, animated);
+                    // The root of a NavigationPage with a page to follow: that page is pushed, then the root removed.
+                    if (segments.Count > 1 && from.Parent is NavigationPage own && own.Navigation.NavigationStack.Count == 1)
+                        under = from;
+                    else
+                        from = await BackAsync(from, animated);
                 }
                 var reached = new List<(Page, INavigationParameters)>();
                 Page root = null;
@@ -99,6 +105,8 @@ namespace Prism.Navigation
                     reached.Add((page, segmentParameters));
                     from = page;
                 }
+                if (under != null)
+                    under.Navigation.RemovePage(under);
                 if (root != null)
                     await ReplaceRootAsync(root, removed);
                 Finish(left, removed, shown, reached, p);

@@ -72,6 +72,9 @@ namespace WELVELIN.Tests.Jobs
             var phone = new Phone(server);
             phone.activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly);
             await phone.ReadAsync();
+            // The landing page waits on the backend, not on the UI thread: read until it has moved on.
+            for (var i = 0; i < 30 && (phone.Text.StartsWith("== LandingPage") || phone.Text.StartsWith("== BlankLoadingPage")); i++)
+                await phone.ReadAsync();
             if (email != null)
             {
                 var password = phone.Store.Users.Single(u => u.Email == email).Password;
