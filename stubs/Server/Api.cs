@@ -16,7 +16,7 @@ namespace Server;
 public static class Api
 {
     public const string UserKey = "user";
-    private static readonly NumberFormatInfo Num = new() { NumberDecimalSeparator = ",", NumberGroupSeparator = "." };
+    public static readonly NumberFormatInfo Num = new() { NumberDecimalSeparator = ",", NumberGroupSeparator = "." };
 
     /// <summary>The signed-in user (null on the open paths when signed out).</summary>
     public static Store.User Me(HttpContext c) => c.Items[UserKey] as Store.User;

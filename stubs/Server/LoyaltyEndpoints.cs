@@ -327,13 +327,14 @@ public static class LoyaltyEndpoints
             });
         });
 
-        // CashbackGrantListResItem is absent from the tree: a grant goes out with its fields and their formatted forms.
+        // CashbackGrantListResItem is absent from the tree: a grant goes out with its fields and their formatted forms
+        // (the amount without currency: the grants page writes "KM" after it).
         app.MapGet("/Api/CashbackGrants/GetList", (HttpContext c, Store s) =>
         {
             var req = Api.Query<CashbackGrantListReq>(c);
             return Api.Json(Api.Grid(s.CashbackGrants.Where(g => g.UserId == Api.Me(c).Id).OrderByDescending(g => g.ValidFrom), req, g => new
             {
-                g.Id, g.Amount, AmountFormatted = Api.Money(g.Amount), g.Description, g.ValidFrom, ValidFromFormatted = Api.Date(g.ValidFrom),
+                g.Id, g.Amount, AmountFormatted = g.Amount.ToString("N2", Api.Num), g.Description, g.ValidFrom, ValidFromFormatted = Api.Date(g.ValidFrom),
                 g.ValidUntil, ValidUntilFormatted = Api.Date(g.ValidUntil)
             }));
         });

@@ -154,8 +154,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
             // Prices are kept as "N2" strings in the current culture, two decimals with group
             // separators, e.g. 1234.5 becomes "1,234.50" under an English culture.
             _regularPrice = productDetailsResponse.RegularPrice.ToString("N2");
-            // CashbackAmount is nullable; Value throws when the response carries no cashback.
-            _cashbackAmount = productDetailsResponse.CashbackAmount.Value.ToString("N2");
+            _cashbackAmount = productDetailsResponse.CashbackAmount?.ToString("N2");
             _promotionalPrice = productDetailsResponse.PromotionalPrice.ToString("N2");
             PremiumPrice = productDetailsResponse.PremiumPrice.ToString("N2");
             // The promotional price is hidden only when it equals the regular price exactly; the

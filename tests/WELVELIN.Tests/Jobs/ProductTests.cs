@@ -1,0 +1,103 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Server;
+using Xunit;
+
+namespace WELVELIN.Tests.Jobs
+{
+    /// <summary>
+    /// A3 products: list, infinite scroll, search by name and category with result tags, clear, favourite
+    /// on and off, open details, profile banner; A4 product details: prices and description.
+    /// </summary>
+    [Collection(PhoneCollection.Name)]
+    public class ProductTests
+    {
+        [Fact]
+        public async Task Search_ByNameAndCategory_ShowsTags_AndClearBringsAllBack()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+            Assert.DoesNotContain("profile is not complete", phone.Text);
+
+            await phone.DoAsync("tap (icon)", "type Search by name: sok", "pick Category 2", "tap button Search");
+            Assert.Contains("Sok od jabuke", phone.Text);
+            Assert.DoesNotContain("Kafa", phone.Text);
+            Assert.Contains("label  sok\n", phone.Text);
+            Assert.Contains("label  Pića\n", phone.Text);
+
+            await phone.DoAsync("tap Clear");
+            Assert.Contains("Kafa", phone.Text);
+            Assert.DoesNotContain("Pića", phone.Text);
+        }
+
+        [Fact]
+        public async Task Scrolling_ToTheEnd_LoadsTheNextPage()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana, s => s.Products.AddRange(Enumerable.Range(100, 12).Select(i =>
+                new Store.Product { Id = i, Name = "Artikal " + i, CategoryId = 1, RegularPrice = 1, PromotionalPrice = 1 })));
+
+            await phone.ReadAsync();
+
+            Assert.Contains("Artikal 111", phone.Text);
+        }
+
+        [Fact]
+        public async Task Favourite_OnAndOff_IsHeldByServer()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+            var ana = phone.Store.Users.Single(u => u.Email == Phone.Ana);
+
+            // The first heart is the first offer's (Kafa).
+            await phone.DoAsync("tap button (icon)");
+            Assert.Contains(1, ana.Favorites);
+
+            await phone.DoAsync("tap button (icon)");
+            Assert.DoesNotContain(1, ana.Favorites);
+        }
+
+        [Fact]
+        public async Task ProfileBanner_ForIncompleteProfile_OpensProfile()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Marko);
+
+            await phone.DoAsync("tap Your profile is not complete");
+
+            Assert.StartsWith("== ProfilePage", phone.Text);
+        }
+
+        [Fact]
+        public async Task Details_ShowPricesAndDescription()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.DoAsync("tap Kafa");
+
+            Assert.StartsWith("== ProductDetailsPage", phone.Text);
+            Assert.Contains("Redovna cijena | 12.90 KM", phone.Text);
+            Assert.Contains("Akcijska cijena | 10.90 KM", phone.Text);
+            Assert.Contains("Premium cijena | 9.90 KM", phone.Text);
+            Assert.Contains("Pakovanje od 500 g.", phone.Text);
+        }
+
+        [Fact]
+        public async Task Details_WithoutPromotion_HidePromotionalPrice()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.DoAsync("tap Sok od jabuke");
+
+            Assert.Contains("Redovna cijena | 3.20 KM", phone.Text);
+            Assert.DoesNotContain("Akcijska cijena", phone.Text);
+        }
+
+        [Fact]
+        public async Task Details_WithoutCashback_StillShowPrices()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.DoAsync("tap Čips");
+
+            Assert.Null(await phone.AnswerAsync("OK"));
+            Assert.Contains("Premium cijena | 1.89 KM", phone.Text);
+        }
+    }
+}
