@@ -47,12 +47,16 @@ namespace WELVELIN.Tests.Jobs
         /// <summary>The screen as last read.</summary>
         public string Text { get; private set; }
 
-        /// <summary>Starts the app; with an email, signs in with that user's password from the sample data.</summary>
-        public static async Task<Phone> StartAsync(string email = null)
+        /// <summary>
+        /// Starts the app; arrange first changes the server's data; with an email, signs in with that user's
+        /// password from the sample data.
+        /// </summary>
+        public static async Task<Phone> StartAsync(string email = null, Action<Store> arrange = null)
         {
             var port = FreePort();
             var server = Server.Program.Build(new[] { "--urls", $"http://127.0.0.1:{port}" });
             await server.StartAsync();
+            arrange?.Invoke(server.Services.GetRequiredService<Store>());
             Environment.SetEnvironmentVariable("API_BASE_URL", $"http://127.0.0.1:{port}");
             Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory("phone").FullName);
             Xamarin.Essentials.Preferences.Clear();
@@ -73,7 +77,7 @@ namespace WELVELIN.Tests.Jobs
             phone.activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly);
             await phone.ReadAsync();
             // The landing page waits on the backend, not on the UI thread: read until it has moved on.
-            for (var i = 0; i < 30 && (phone.Text.StartsWith("== LandingPage") || phone.Text.StartsWith("== BlankLoadingPage")); i++)
+            for (var i = 0; i < 50 && (phone.Text.StartsWith("== LandingPage") || phone.Text.StartsWith("== BlankLoadingPage")); i++)
                 await phone.ReadAsync();
             if (email != null)
             {
