@@ -1,5 +1,6 @@
 // Stand-in for Plugin.FirebasePushNotification.FirebasePushNotificationManager (Plugin.FirebasePushNotification
-// package): the device's token is made once, at the first GetTokenAsync.
+// package): the device's token is made once, at the first GetTokenAsync; RefreshToken gives the device a new one, as
+// FCM does from time to time.
 // The host's way to deliver a tapped notification: ((FirebasePushNotificationManager)CrossFirebasePushNotification.Current)
 // .OpenNotification(data) raises OnNotificationReceived, then OnNotificationOpened with the data, as the device does
 // when a notification arrives and the user taps it. Call it on the UI thread.
@@ -29,11 +30,19 @@ namespace Plugin.FirebasePushNotification
         {
             if (Token == null)
             {
-                Token = "device-" + Guid.NewGuid().ToString("N");
-                OnTokenRefresh?.Invoke(this, new FirebasePushNotificationTokenEventArgs(Token));
+                RefreshToken();
             }
 
             return Task.FromResult(Token);
+        }
+
+        /// <summary>
+        /// Gives the device a new token and tells <see cref="OnTokenRefresh"/>, as FCM does when it renews one.
+        /// </summary>
+        public void RefreshToken()
+        {
+            Token = "device-" + Guid.NewGuid().ToString("N");
+            OnTokenRefresh?.Invoke(this, new FirebasePushNotificationTokenEventArgs(Token));
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
-// Stand-in for Xamarin.Essentials.Connectivity (Xamarin.Essentials package): this device is on the internet.
+// Stand-in for Xamarin.Essentials.Connectivity (Xamarin.Essentials package): this device is on the internet
+// unless a caller takes it off by setting NetworkAccess (e.g. a test's own call: NetworkAccess.None; set
+// NetworkAccess.Internet to put it back).
 namespace Xamarin.Essentials
 {
     /// <summary>
@@ -6,6 +8,6 @@ namespace Xamarin.Essentials
     /// </summary>
     public static class Connectivity
     {
-        public static NetworkAccess NetworkAccess => NetworkAccess.Internet;
+        public static NetworkAccess NetworkAccess { get; set; } = NetworkAccess.Internet;
     }
 }

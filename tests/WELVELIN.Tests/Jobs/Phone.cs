@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using AndroidHost;
 using Microsoft.AspNetCore.Builder;
@@ -35,6 +36,8 @@ namespace WELVELIN.Tests.Jobs
         private readonly WebApplication server;
         private readonly Screen screen = new Screen();
         private global::Android.App.Activity activity;
+        /// <summary>Requests the server is answering now.</summary>
+        private int answering;
 
         private Phone(WebApplication server)
         {
@@ -52,6 +55,13 @@ namespace WELVELIN.Tests.Jobs
         {
             var port = FreePort();
             var server = Server.Program.Build(new[] { "--urls", $"http://127.0.0.1:{port}" });
+            var phone = new Phone(server);
+            server.Use(async (context, next) =>
+            {
+                Interlocked.Increment(ref phone.answering);
+                try { await next(); }
+                finally { Interlocked.Decrement(ref phone.answering); }
+            });
             await server.StartAsync();
             Environment.SetEnvironmentVariable("API_BASE_URL", $"http://127.0.0.1:{port}");
             Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory("phone").FullName);
@@ -69,9 +79,11 @@ namespace WELVELIN.Tests.Jobs
                 field.SetValue(CrossFirebasePushNotification.Current, null);
             if (PopupNavigation.Instance.PopupStack.Count > 0)
                 await Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.PopAllAsync(false));
-            var phone = new Phone(server);
             phone.activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly);
-            await phone.ReadAsync();
+            // The landing page waits on the server, not on the UI thread: read again until it has moved on.
+            for (var i = 0; i < 50 && (await phone.ReadAsync()).StartsWith("== LandingPage", StringComparison.Ordinal); i++)
+            {
+            }
             if (email != null)
             {
                 var password = phone.Store.Users.Single(u => u.Email == email).Password;
@@ -137,10 +149,14 @@ namespace WELVELIN.Tests.Jobs
             return (T)page.BindingContext;
         });
 
-        /// <summary>Waits for the app to settle, then reads the screen.</summary>
+        /// <summary>Waits for the app to settle (its UI thread idle, no request of it being answered), then reads the screen.</summary>
         public async Task<string> ReadAsync()
         {
-            await UiThread.WaitIdleAsync(Quiet);
+            do
+            {
+                await UiThread.WaitIdleAsync(Quiet);
+            }
+            while (Volatile.Read(ref answering) > 0);
             return Text = await Device.InvokeOnMainThreadAsync(screen.Read);
         }
 

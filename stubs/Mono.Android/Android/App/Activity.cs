@@ -23,6 +23,14 @@ namespace Android.App
 
         public void Finish() => IsFinishing = true;
 
-        internal void Create(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        /// <summary>
+        /// Starts the activity; the app's private files folder (the Personal special folder, under the device's
+        /// home) exists before it runs, as on Android.
+        /// </summary>
+        internal void Create(Bundle savedInstanceState)
+        {
+            System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.DoNotVerify));
+            OnCreate(savedInstanceState);
+        }
     }
 }
