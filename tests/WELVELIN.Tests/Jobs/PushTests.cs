@@ -1,0 +1,118 @@
+using System.Linq;
+using System.Threading.Tasks;
+using BriroRex.Xamarin.Security.Events;
+using Plugin.FirebasePushNotification;
+using Prism.Events;
+using Prism.Ioc;
+using WELVELIN.Mobile.WELVELIN.Mobile.Core.Services;
+using Xamarin.Forms;
+using Xunit;
+
+namespace WELVELIN.Tests.Jobs
+{
+    /// <summary>
+    /// A17 a tapped push notification opens the inbox message, A18 the push "more info" deep link and back from a
+    /// message, A19 push token registration and refresh.
+    /// </summary>
+    [Collection(PhoneCollection.Name)]
+    public class PushTests
+    {
+        private static T Resolve<T>() => ((Prism.PrismApplicationBase)Application.Current).Container.Resolve<T>();
+
+        [Fact]
+        public async Task TappedPush_WhileRunning_OpensTheMessage()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.DoAsync("push appInboxMessageId=1");
+
+            Assert.StartsWith("== AppInboxMessageDetailsPage", phone.Text);
+            Assert.Contains("Hvala što koristite WELVELIN aplikaciju.", phone.Text);
+            Assert.Null(Resolve<IMyNavigationService>().PushNotificationId);
+        }
+
+        /// <summary>
+        /// A tap that starts the app reaches it before the landing appears; the host can deliver a push only once the
+        /// app runs, so the not-yet-running state is set on the app's own navigation service, and the landing is
+        /// reached by the app's own route into it (the go-to-landing event).
+        /// </summary>
+        [Fact]
+        public async Task TappedPush_BeforeTheLandingAppeared_IsKept_AndOpenedByTheLanding()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+            var navigation = Resolve<IMyNavigationService>();
+            navigation.IsAppRunning = false;
+
+            await phone.DoAsync("push appInboxMessageId=1");
+            Assert.StartsWith("== ProductPage", phone.Text);
+            Assert.Equal(1, navigation.PushNotificationId);
+
+            await Device.InvokeOnMainThreadAsync(() => Resolve<IEventAggregator>().GetEvent<GoToLandingPageEvent>().Publish());
+            await phone.ReadAsync();
+
+            Assert.StartsWith("== AppInboxMessageDetailsPage", phone.Text);
+            Assert.Contains("Dobro došli", phone.Text);
+            Assert.Null(navigation.PushNotificationId);
+        }
+
+        [Fact]
+        public async Task TappedPush_WhenSignedOut_LeadsToPreregistration()
+        {
+            await using var phone = await Phone.StartAsync();
+
+            await phone.DoAsync("push appInboxMessageId=1");
+
+            Assert.StartsWith("== PreregistrationPage", phone.Text);
+        }
+
+        [Fact]
+        public async Task MoreInfo_OpensTheDetailsOverTheirList_WithTheId_AndBackGoesToTheList()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.DoAsync("push appInboxMessageId=3", "tap More details");
+            Assert.StartsWith("== ProductDetailsPage", phone.Text);
+            Assert.Contains("Kafa Zlatna 500 g", phone.Text);
+
+            await phone.DoAsync("back");
+            Assert.StartsWith("== ProductPage", phone.Text);
+        }
+
+        [Fact]
+        public async Task MoreInfo_ToAListPage_OpensIt()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.DoAsync("push appInboxMessageId=2", "tap More details");
+
+            Assert.StartsWith("== GiftListPage", phone.Text);
+            Assert.Contains("Poklon bon 10 KM", phone.Text);
+        }
+
+        [Fact]
+        public async Task BackFromAPushedMessage_OpensTheInbox()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.DoAsync("push appInboxMessageId=1", "tap Cancel");
+
+            Assert.StartsWith("== AppInboxMessagePage", phone.Text);
+            Assert.Contains("Akcija na kafu", phone.Text);
+        }
+
+        [Fact]
+        public async Task PushToken_IsRegistered_AndARefreshedOneReplacesIt()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+            var device = (FirebasePushNotificationManager)CrossFirebasePushNotification.Current;
+            var usage = phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active);
+            Assert.Equal(device.Token, usage.FcmRegistrationToken);
+
+            await Device.InvokeOnMainThreadAsync(device.RefreshToken);
+            await phone.ReadAsync();
+
+            Assert.Equal(device.Token, phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active).FcmRegistrationToken);
+            Assert.Equal(usage.Identifier, phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active).Identifier);
+        }
+    }
+}

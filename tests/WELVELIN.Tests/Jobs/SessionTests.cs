@@ -1,0 +1,58 @@
+using System.Threading.Tasks;
+using BriroRex.Xamarin.Security.Wrapper;
+using Xunit;
+
+namespace WELVELIN.Tests.Jobs
+{
+    /// <summary>
+    /// A16 the not-registered notice, A20 routing after sign-in, A21 session expiry (a 401 answer).
+    /// </summary>
+    [Collection(PhoneCollection.Name)]
+    public class SessionTests
+    {
+        [Fact]
+        public async Task NotRegisteredNotice_OpensTheWebsite_AndGoesBackToPreregistration()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Nedim);
+            Assert.StartsWith("== RegisterNoticePage", phone.Text);
+
+            await phone.DoAsync("tap https://");
+            Assert.StartsWith("== RegisterNoticePage", phone.Text);
+
+            await phone.DoAsync("tap Back");
+            Assert.StartsWith("== PreregistrationPage", phone.Text);
+        }
+
+        [Fact]
+        public async Task SignIn_OfSomeoneNotRegistered_RoutesToTheNotice_WithoutKeepingTheToken()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Nedim);
+
+            Assert.StartsWith("== RegisterNoticePage", phone.Text);
+            Assert.True(string.IsNullOrEmpty(SecurityPreferencesWrapper.AccessToken));
+        }
+
+        [Fact]
+        public async Task SignIn_AfterTheNotice_RoutesAMemberToProducts()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Nedim);
+
+            await phone.DoAsync("tap Back", "type Email: " + Phone.Ana, "tap Sign in", "type Password: Ana12345!", "tap Sign in");
+
+            Assert.StartsWith("== ProductPage", phone.Text);
+            Assert.NotEmpty(SecurityPreferencesWrapper.AccessToken);
+        }
+
+        [Fact]
+        public async Task SessionExpired_ServerAnswers401_LeadsToPreregistration_AndDropsTheToken()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+            phone.Store.Users.RemoveAll(u => u.Email == Phone.Ana);
+
+            await phone.DoAsync("menu");
+
+            Assert.StartsWith("== PreregistrationPage", phone.Text);
+            Assert.True(string.IsNullOrEmpty(SecurityPreferencesWrapper.AccessToken));
+        }
+    }
+}
