@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using BriroRex.Xamarin.Forms.Wrapper;
 using BriroRex.Xamarin.Security.Events;
 using Plugin.FirebasePushNotification;
 using Prism.Events;
@@ -113,6 +114,19 @@ namespace WELVELIN.Tests.Jobs
 
             Assert.Equal(device.Token, phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active).FcmRegistrationToken);
             Assert.Equal(usage.Identifier, phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active).Identifier);
+        }
+
+        [Fact]
+        public async Task PushToken_RefreshedWhileSignedOut_StaysOnTheDevice()
+        {
+            await using var phone = await Phone.StartAsync();
+            var device = (FirebasePushNotificationManager)CrossFirebasePushNotification.Current;
+
+            await Device.InvokeOnMainThreadAsync(device.RefreshToken);
+            await phone.ReadAsync();
+
+            Assert.Equal(device.Token, PreferencesWrapper.FcmRegistrationToken);
+            Assert.Empty(phone.Store.MobileAppUsages);
         }
     }
 }

@@ -24,18 +24,11 @@ namespace WELVELIN.Tests.Jobs
         }
 
         [Fact]
-        public async Task SignIn_OfSomeoneNotRegistered_RoutesToTheNotice_WithoutKeepingTheToken()
+        public async Task SignIn_RoutesSomeoneNotRegisteredToTheNotice_WithoutTheToken_AndAMemberToProducts()
         {
             await using var phone = await Phone.StartAsync(Phone.Nedim);
-
             Assert.StartsWith("== RegisterNoticePage", phone.Text);
             Assert.True(string.IsNullOrEmpty(SecurityPreferencesWrapper.AccessToken));
-        }
-
-        [Fact]
-        public async Task SignIn_AfterTheNotice_RoutesAMemberToProducts()
-        {
-            await using var phone = await Phone.StartAsync(Phone.Nedim);
 
             await phone.DoAsync("tap Back", "type Email: " + Phone.Ana, "tap Sign in", "type Password: Ana12345!", "tap Sign in");
 
