@@ -47,12 +47,16 @@ namespace WELVELIN.Tests.Jobs
         /// <summary>The screen as last read.</summary>
         public string Text { get; private set; }
 
-        /// <summary>Starts the app; with an email, signs in with that user's password from the sample data.</summary>
-        public static async Task<Phone> StartAsync(string email = null)
+        /// <summary>
+        /// Starts the app; with an email, signs in with that user's password from the sample data. The arrange
+        /// step, if any, changes the server's data before the app starts.
+        /// </summary>
+        public static async Task<Phone> StartAsync(string email = null, Action<Store> arrange = null)
         {
             var port = FreePort();
             var server = Server.Program.Build(new[] { "--urls", $"http://127.0.0.1:{port}" });
             await server.StartAsync();
+            arrange?.Invoke(server.Services.GetRequiredService<Store>());
             Environment.SetEnvironmentVariable("API_BASE_URL", $"http://127.0.0.1:{port}");
             Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory("phone").FullName);
             Xamarin.Essentials.Preferences.Clear();
@@ -72,6 +76,9 @@ namespace WELVELIN.Tests.Jobs
             var phone = new Phone(server);
             phone.activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly);
             await phone.ReadAsync();
+            // The landing page waits on the server off the UI thread; on a busy machine it may still be showing.
+            for (var tries = 0; tries < 50 && phone.Text.StartsWith("== LandingPage", StringComparison.Ordinal); tries++)
+                await phone.ReadAsync();
             if (email != null)
             {
                 var password = phone.Store.Users.Single(u => u.Email == email).Password;
