@@ -292,7 +292,7 @@ public static class CommEndpoints
             var me = Api.Me(c);
             var ch = Find(s, req.ChannelId, me, null);
             if (ch == null) return Results.NotFound();
-            var after = new[] { req.LastReceivedMessageId, req.LastReceivedEventId, req.LastReadMessageId }.Max() ?? 0;
+            var after = new[] { req.LastReceivedMessageId, req.LastReceivedEventId }.Max() ?? 0;
             var fresh = Messages(s, ch).Where(m => m.Id > after).ToList();
             Read(s, ch, me);
             return Api.Json(fresh.Select(m => Item(s, m, me)).ToList());

@@ -153,6 +153,9 @@ namespace WELVELIN.Tests.Jobs
 
         public async ValueTask DisposeAsync()
         {
+            // The pages on screen leave it first, so their polling timers stop before the server does.
+            await Device.InvokeOnMainThreadAsync(() => Application.Current.MainPage = new ContentPage());
+            await UiThread.WaitIdleAsync(Quiet);
             await server.StopAsync();
             await server.DisposeAsync();
         }
