@@ -118,7 +118,8 @@ namespace AndroidHost
                     Add(input is Editor ? "editor" : "entry", $"{input.Placeholder}: {value}", input);
                     return;
                 case Picker picker:
-                    Add("picker", $"{picker.Title}: {picker.SelectedItem} ({Choices(picker.Items)})", picker);
+                    var picked = picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : null;
+                    Add("picker", $"{picker.Title}: {picked} ({Choices(picker.Items)})", picker);
                     return;
                 case SfComboBox combo:
                     string Display(object o) => combo.DisplayMemberPath == null ? o?.ToString() : o?.GetType().GetProperty(combo.DisplayMemberPath)?.GetValue(o)?.ToString();

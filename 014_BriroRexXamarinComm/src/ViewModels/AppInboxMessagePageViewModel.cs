@@ -217,10 +217,10 @@ namespace BriroRex.Xamarin.Comm.ViewModels
                             AppInboxMessages.Clear();
                         }
 
-                        // Unlike the activity feed, the display is built straight from the
-                        // response, and _appInboxMessages still holds only the earlier cached
-                        // items. A search right after a sync therefore filters the older set.
-                        AppInboxMessages.AddRange(appInboxMessageGetListResponse.AppInboxMessages.Select(x => new AppInboxMessageListItemModel(x)));
+                        // The display is built straight from the response, and the search
+                        // source takes the same items, so a search right after a sync filters them.
+                        _appInboxMessages = appInboxMessageGetListResponse.AppInboxMessages.Select(x => new AppInboxMessageListItemModel(x)).ToList();
+                        AppInboxMessages.AddRange(_appInboxMessages);
                     }
                     else
                     {
