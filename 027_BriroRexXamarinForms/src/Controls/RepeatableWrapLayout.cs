@@ -34,12 +34,7 @@ namespace BriroRex.Xamarin.Forms.Controls
             if (ItemsSource == null || ItemTemplate == null)
                 return;
             foreach (var item in ItemsSource)
-            {
-                var content = ItemTemplate.CreateContent();
-                var view = content is ViewCell cell ? cell.View : (View)content;
-                view.BindingContext = item;
-                Children.Add(view);
-            }
+                Children.Add(RepeaterView.CreateItemView(ItemTemplate, item, this));
         }
     }
 }

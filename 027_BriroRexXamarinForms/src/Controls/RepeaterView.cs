@@ -40,6 +40,19 @@ namespace BriroRex.Xamarin.Forms.Controls
 
         private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => Build();
 
+        /// <summary>
+        /// The view of one item made from the template (a selector picks one; a ViewCell gives its View),
+        /// bound to the item.
+        /// </summary>
+        internal static View CreateItemView(DataTemplate itemTemplate, object item, BindableObject container)
+        {
+            var template = itemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, container) : itemTemplate;
+            var content = template.CreateContent();
+            var view = content is ViewCell cell ? cell.View : (View)content;
+            view.BindingContext = item;
+            return view;
+        }
+
         private void Build()
         {
             Children.Clear();
@@ -51,10 +64,7 @@ namespace BriroRex.Xamarin.Forms.Controls
                 if (ShowSeparator && Children.Count > 0)
                     Children.Add(new BoxView { HeightRequest = 1, Color = Color.LightGray });
 
-                var template = ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, this) : ItemTemplate;
-                var content = template.CreateContent();
-                var view = content is ViewCell cell ? cell.View : (View)content;
-                view.BindingContext = item;
+                var view = CreateItemView(ItemTemplate, item, this);
                 var tap = new TapGestureRecognizer();
                 tap.Tapped += (s, e) =>
                 {
