@@ -1,5 +1,6 @@
 using BriroRex.Core.Abstractions.Calendar;
 using System.Collections.Generic;
+using System.Linq;
 
 public static class DateTimeIntervalExtensions
 {
@@ -35,15 +36,13 @@ public static class DateTimeIntervalExtensions
         if (intervals.IsEmpty())
             return false;
 
+        var index = 0;
         foreach (var interval in intervals)
         {
-            foreach (var other in intervals)
+            // Each interval is checked only against those after its own place, so two equal
+            // intervals count as overlapping as OverlapsWith says.
+            foreach (var other in intervals.Skip(++index))
             {
-                // An interval is skipped only against itself or an equal one, so two equal
-                // intervals never count as overlapping. Each pair is checked in both orders.
-                if (interval.Equals(other))
-                    continue;
-
                 if (interval.OverlapsWith(other))
                     return true;
             }

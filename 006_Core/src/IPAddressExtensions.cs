@@ -25,9 +25,12 @@ public static class IPAddressExtensions
 
     public static uint ConvertToUInt32(this IPAddress ipAddress)
     {
-        // IPv6 addresses give sixteen bytes; BitConverter then reads only the first four after
-        // reversal.
+        // Only a four-byte (IPv4) address converts; IPv6 addresses give sixteen bytes and throw.
         var bytes = ipAddress.GetAddressBytes();
+        if (bytes.Length != 4)
+        {
+            throw new ArgumentException("The address is not four bytes long.", nameof(ipAddress));
+        }
 
         if (BitConverter.IsLittleEndian)
         {

@@ -193,9 +193,9 @@ public static class StringExtensions
 
         var index = 0;
         var builder = new StringBuilder();
-        // Each word costs its length plus one space; with size 10, "one two three" keeps "one "
-        // (4 chars, as "one two " would take 8 of the 7 left for words) and ends as "one...".
-        while (index < words.Length && builder.Length + words[index].Length + 1 <= size - 3)
+        // Each word costs its length plus one space; with size 10, "one two three" keeps "one two
+        // " (8 chars) then ends as "one two...".
+        while (index < words.Length && builder.Length + words[index].Length <= size - 3)
         {
             builder.Append(words[index]);
             builder.Append(" ");
@@ -323,7 +323,7 @@ public static class StringExtensions
         {
             // The +1 counts the joining space; with max 10, "aaaa bbbb cccc" gives "aaaa bbbb" and
             // "cccc".
-            if (curLine.Length + word.Length + 1 > maxLineLength)
+            if (curLine.Length > 0 && curLine.Length + word.Length + 1 > maxLineLength)
             {
                 sb.Add(curLine);
                 curLine = string.Empty;
@@ -337,8 +337,7 @@ public static class StringExtensions
             curLine += word;
         }
 
-        // The last line is always added, which is an empty string when the first word alone
-        // overflowed.
+        // The last line is always added.
         sb.Add(curLine);
 
         return sb;

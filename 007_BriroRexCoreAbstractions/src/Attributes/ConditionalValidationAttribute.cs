@@ -43,11 +43,11 @@ public class ConditionalValidationAttribute : ValidationAttribute
         if ((dependentFieldValue == null && _targetValue == null) ||
             (dependentFieldValue != null && dependentFieldValue.Equals(_targetValue)))
         {
-            // ErrorMessage feeds string.Format with the member name as argument zero, so it must
-            // be set.
+            // The message is ErrorMessage, or the default one, with the member name as argument
+            // zero.
             if (!_baseAttribute.IsValid(value))
                 return new ValidationResult(
-                    string.Format(ErrorMessage, validationContext.MemberName),
+                    FormatErrorMessage(validationContext.MemberName),
                     new[] { validationContext.MemberName });
         }
 

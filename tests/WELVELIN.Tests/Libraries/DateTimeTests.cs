@@ -1,3 +1,4 @@
+using BriroRex.Core.Abstractions.Calendar;
 using System;
 using Xunit;
 
@@ -29,6 +30,17 @@ namespace WELVELIN.Tests.Libraries
             Assert.Equal(new DateTime(2024, 7, 1, 14, 0, 0), noonUtc.FromUtc("Europe/Sarajevo"));
             Assert.Equal(noonUtc, new DateTime(2024, 7, 1, 14, 0, 0).ToUtc("Central European Standard Time"));
             Assert.Throws<ArgumentException>(() => new DateTime(2024, 7, 1, 12, 0, 0).FromUtc("Europe/Sarajevo"));
+        }
+
+        [Fact]
+        public void HasOverlaps_CountsTheSameSlotTwice()
+        {
+            var slot = new DateTimeInterval(new DateTime(2024, 5, 15, 9, 0, 0), new DateTime(2024, 5, 15, 10, 0, 0));
+            var next = new DateTimeInterval(slot.Ends, slot.Ends.AddHours(1));
+
+            Assert.True(new[] { slot, new DateTimeInterval(slot.Starts, slot.Ends) }.HasOverlaps());
+            Assert.True(new[] { slot, slot }.HasOverlaps());
+            Assert.False(new[] { slot, next }.HasOverlaps());
         }
 
         [Theory]

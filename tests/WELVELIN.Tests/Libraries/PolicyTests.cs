@@ -1,5 +1,4 @@
 using BriroRex.Comm.Root.Core.Abstractions.Security.Policies;
-using BriroRex.Comm.Root.Core.Abstractions.Security.Policies.Public;
 using BriroRex.Core;
 using BriroRex.Core.Abstractions.Indexes;
 using BriroRex.Core.Extensions;
@@ -16,12 +15,13 @@ namespace WELVELIN.Tests.Libraries
         [Fact]
         public void PolicyBatch_ListsEveryGroupsPolicies_WithTheNonAssignableFlag()
         {
-            var batch = new CommRootPublicModulePolicies();
-            var policies = batch.GetPolicies().ToList();
+            var policies = new CommRootPublicModulePolicies().GetPolicies().ToList();
 
-            Assert.Equal(batch.Groups.Sum(g => g.GetType().GetFields().Length), policies.Count);
-            Assert.True(policies.Single(p => p.Name == SurveyPolicies.PREVIEW).NonAssignable);
-            Assert.False(policies.Single(p => p.Name == SurveyPolicies.COMPLETE).NonAssignable);
+            Assert.Equal(31, policies.Count);
+            Assert.Equal(new[] { "PublicReadChatChannelParticipants", "PublicUpdateChatChannelParticipants", "PublicReadChatChannels" }, policies.Take(3).Select(p => p.Name));
+            Assert.Equal(new[] { "PublicCompleteSurveys", "PublicAnalyzeSurveys", "PublicPreviewSurveys" }, policies.Skip(18).Take(3).Select(p => p.Name));
+            Assert.Equal("PublicRegisterConnectMembers", policies.Last().Name);
+            Assert.Equal(new[] { "PublicPreviewSurveys", "PublicPreviewMeetups" }, policies.Where(p => p.NonAssignable).Select(p => p.Name));
         }
 
         [Fact]

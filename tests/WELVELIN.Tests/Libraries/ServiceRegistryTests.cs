@@ -6,10 +6,13 @@ using BriroRex.Core.Cryptography.Cipher;
 using BriroRex.Core.Cryptography.Hashing;
 using BriroRex.Core.Cryptography.Random;
 using BriroRex.Core.Helpers;
+using BriroRex.Core.Helpers.MobilePhoneNumberSpecifications;
 using BriroRex.Core.IoC;
 using BriroRex.Core.Validation;
 using Newtonsoft.Json;
 using System;
+using System.ComponentModel.DataAnnotations;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace WELVELIN.Tests.Libraries
@@ -35,8 +38,14 @@ namespace WELVELIN.Tests.Libraries
             return registry;
         }
 
+        private class Named
+        {
+            [Required]
+            public string Name { get; set; }
+        }
+
         [Fact]
-        public void CoreServices_ResolveWithTheirLifetimes()
+        public async Task CoreServices_ResolveWithTheirLifetimes()
         {
             var builder = new ContainerBuilder();
             CreateRegistry(builder).Load();
@@ -47,10 +56,11 @@ namespace WELVELIN.Tests.Libraries
             Assert.IsType<AesCipher>(scope.Resolve<ICipher>());
             Assert.Same(container.Resolve<IRandomGenerator>(), scope.Resolve<IRandomGenerator>());
             Assert.Same(container.Resolve<UrlFormatter>(), scope.Resolve<UrlFormatter>());
-            Assert.NotNull(scope.Resolve<MobilePhoneNumberFormatter>());
-            Assert.NotNull(scope.Resolve<IRequestModelValidator>());
-            Assert.NotNull(scope.Resolve<ITimeSpanFormatter>());
-            Assert.NotNull(scope.Resolve<IDateTimeFormatter>());
+            Assert.True(scope.Resolve<MobilePhoneNumberFormatter>().TryFormat("061 123 456", "387", out var phone, new[] { new BosniaAndHerzegovinaMobilePhoneNumberSpecification() }));
+            Assert.Equal("38761123456", phone);
+            Assert.Equal("Name", Assert.Single(scope.Resolve<IRequestModelValidator>().Validate(new Named())).Name);
+            Assert.Equal("1d 2h 4m", scope.Resolve<ITimeSpanFormatter>().ToMinutesDuration(new TimeSpan(1, 2, 3, 10)));
+            Assert.Null(await scope.Resolve<IDateTimeFormatter>().ShortDateAsync(null));
             Assert.NotSame(container.Resolve<INameIndexValuesProvider>(), scope.Resolve<INameIndexValuesProvider>());
         }
 

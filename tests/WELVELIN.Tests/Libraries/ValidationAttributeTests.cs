@@ -30,7 +30,18 @@ namespace WELVELIN.Tests.Libraries
             public DateTime? BornOn { get; set; }
         }
 
-        private static IEnumerable<string> Errors(Request request)
+        private class Company
+        {
+            public string Kind { get; set; }
+
+            [RequiredIf(nameof(Kind), "company")]
+            public string Name { get; set; }
+
+            [MinLengthIf(3, nameof(Kind), "company"), MaxLengthIf(5, nameof(Kind), "company")]
+            public string Code { get; set; }
+        }
+
+        private static IEnumerable<string> Errors(object request)
         {
             var results = new List<ValidationResult>();
             Validator.TryValidateObject(request, new ValidationContext(request), results, true);
@@ -44,6 +55,15 @@ namespace WELVELIN.Tests.Libraries
             Assert.Equal(new[] { "CompanyName is required" }, Errors(new Request { IsCompany = true }));
             Assert.Equal(new[] { "CompanyName is too short" }, Errors(new Request { IsCompany = true, CompanyName = "AB" }));
             Assert.Empty(Errors(new Request { IsCompany = true, CompanyName = "ABC" }));
+        }
+
+        [Fact]
+        public void ConditionalAttributes_WithoutErrorMessage_ReportTheDefaultMessage()
+        {
+            Assert.Equal(new[] { "The field Name is invalid." }, Errors(new Company { Kind = "company" }));
+            Assert.Equal(new[] { "The field Code is invalid." }, Errors(new Company { Kind = "company", Name = "Acme", Code = "AB" }));
+            Assert.Equal(new[] { "The field Code is invalid." }, Errors(new Company { Kind = "company", Name = "Acme", Code = "ABCDEF" }));
+            Assert.Empty(Errors(new Company { Kind = "person", Code = "AB" }));
         }
 
         [Fact]
