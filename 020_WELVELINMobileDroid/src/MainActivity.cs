@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
+using Plugin.FirebasePushNotification;
 using WELVELIN.Mobile.UI;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -19,6 +20,13 @@ namespace WELVELIN.Mobile.Droid
             base.OnCreate(savedInstanceState);
             Forms.Init(this, savedInstanceState);
             LoadApplication(new App(new AndroidInitializer()));
+            // A tapped notification that started the app comes in the launch intent.
+            FirebasePushNotificationManager.ProcessIntent(this, Intent);
         }
+
+        /// <summary>
+        /// The back key closes the top popup first; without one, the app's pages get it.
+        /// </summary>
+        public override void OnBackPressed() => Rg.Plugins.Popup.Popup.SendBackPressed(base.OnBackPressed);
     }
 }

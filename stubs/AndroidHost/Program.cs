@@ -1,9 +1,11 @@
 // The host example (the one executable): does the phone's part for the app's Android start, 020 WELVELIN.Mobile.Droid,
 // on the Android stand-in (stubs/Mono.Android). It launches the activity marked MainLauncher, prints the page on
 // screen (or the top popup) as numbered text after every change, and takes typed commands from stdin:
-// tap N, type N text, pick N i, back, menu, push key=value ..., quit. An alert or action sheet is printed and
-// answered by the next line typed. It ends on quit or at the end of its input.
+// tap N, type N text, enter N, pick N i, back, menu, push key=value ..., token, quit. An alert or action sheet is
+// printed and answered by the next line typed. It ends on quit or at the end of its input. Started with the
+// arguments push key=value ..., it launches the app as a tapped notification does (the pairs are the intent's extras).
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Plugin.FirebasePushNotification;
@@ -23,12 +25,12 @@ namespace AndroidHost
         /// </summary>
         private static readonly TimeSpan Quiet = TimeSpan.FromMilliseconds(400);
 
-        private const string Help = "commands: tap N | type N text | pick N i | back | menu | push key=value ... | quit";
+        private const string Help = "commands: tap N | type N text | enter N | pick N i | back | menu | push key=value ... | token | quit";
 
-        public static async Task Main()
+        public static async Task Main(string[] args)
         {
             Dialogs.Hook();
-            var activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly);
+            var activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly, LaunchIntent(args));
             var screen = new Screen();
             string last = null;
             while (!activity.IsFinishing)
@@ -64,6 +66,23 @@ namespace AndroidHost
         }
 
         /// <summary>
+        /// The intent that launches the app: a tapped notification's data from the arguments push key=value ...,
+        /// else none (the launcher's).
+        /// </summary>
+        internal static global::Android.Content.Intent LaunchIntent(string[] args)
+        {
+            var intent = new global::Android.Content.Intent();
+            foreach (var pair in args.FirstOrDefault() == "push" ? Pairs(args.Skip(1)) : Enumerable.Empty<string[]>())
+            {
+                intent.PutExtra(pair[0], pair.Length > 1 ? pair[1] : string.Empty);
+            }
+            return intent;
+        }
+
+        private static System.Collections.Generic.IEnumerable<string[]> Pairs(System.Collections.Generic.IEnumerable<string> words) =>
+            words.Select(w => w.Split('=', 2));
+
+        /// <summary>
         /// The next line of input, echoed when it comes from a file or pipe; null at its end.
         /// </summary>
         private static string ReadLine()
@@ -91,6 +110,12 @@ namespace AndroidHost
                 case "type" when item?.Element is InputView input:
                     input.Text = string.Join(" ", words.Skip(2));
                     return true;
+                case "type" when words.Length == 3 && item?.Element is DatePicker date:
+                    date.Date = DateTime.Parse(words[2], CultureInfo.InvariantCulture);
+                    return true;
+                case "enter" when item?.Element is Entry entry:
+                    entry.SendCompleted();
+                    return true;
                 case "pick" when words.Length == 3 && int.TryParse(words[2], out var index):
                     if (item?.Element is Picker picker)
                     {
@@ -108,8 +133,11 @@ namespace AndroidHost
                     (screen.Flyout ?? throw new InvalidOperationException("no menu on this page")).IsPresented = true;
                     return true;
                 case "push" when words.Length > 1:
-                    var data = words.Skip(1).Select(w => w.Split('=', 2)).ToDictionary(p => p[0], p => (object)(p.Length > 1 ? p[1] : string.Empty));
+                    var data = Pairs(words.Skip(1)).ToDictionary(p => p[0], p => (object)(p.Length > 1 ? p[1] : string.Empty));
                     ((FirebasePushNotificationManager)CrossFirebasePushNotification.Current).OpenNotification(data);
+                    return true;
+                case "token":
+                    ((FirebasePushNotificationManager)CrossFirebasePushNotification.Current).RefreshToken();
                     return true;
                 default:
                     return false;

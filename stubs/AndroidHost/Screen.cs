@@ -3,12 +3,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Globalization;
 using System.Text;
 using Android.Widget;
+using BriroRex.Xamarin.Forms.Controls;
 using Rg.Plugins.Popup.Services;
 using Syncfusion.ListView.XForms;
 using Syncfusion.XForms.ComboBox;
+using Xam.Forms;
 using Xamarin.Forms;
+using Xamarin.Forms.GoogleMaps;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 
@@ -16,7 +20,8 @@ namespace AndroidHost
 {
     /// <summary>
     /// What the phone shows: the page's name and title, its tabs and toolbar items, then each visible label,
-    /// entry, picker, button, switch, list item and tappable view, numbered for the commands. A list row or
+    /// entry, picker, date, button, switch, check, QR code, map pin, list item and tappable view, numbered for
+    /// the commands. A list row or
     /// a tappable view is one line with the texts of its labels. Read it on the UI thread.
     /// </summary>
     internal sealed class Screen
@@ -125,6 +130,21 @@ namespace AndroidHost
                     string Display(object o) => combo.DisplayMemberPath == null ? o?.ToString() : o?.GetType().GetProperty(combo.DisplayMemberPath)?.GetValue(o)?.ToString();
                     var chosen = string.Join(", ", combo.SelectedItem.Select(Display));
                     Add("combo", $"{combo.Watermark}: {chosen} ({Choices(combo.DataSource?.Cast<object>().Select(Display))})", combo);
+                    return;
+                case DatePicker date:
+                    Add("date", ": " + date.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), date);
+                    return;
+                case QRCode code:
+                    Add("qr", code.Content, code);
+                    return;
+                case Map map:
+                    foreach (var pin in map.Pins.Where(p => p.IsVisible))
+                    {
+                        Add("pin", FormattableString.Invariant($"{pin.Label} ({pin.Position.Latitude}, {pin.Position.Longitude})"), map, () => map.SelectedPin = pin);
+                    }
+                    return;
+                case CheckboxControl box:
+                    Add("check", box.IsSelected ? "[x]" : "[ ]", box, ((Button)box.Content).SendClicked);
                     return;
                 case Button button:
                     Add("button", button.Text, button, button.SendClicked);

@@ -4,8 +4,12 @@
 // The host's way to deliver a tapped notification: ((FirebasePushNotificationManager)CrossFirebasePushNotification.Current)
 // .OpenNotification(data) raises OnNotificationReceived, then OnNotificationOpened with the data, as the device does
 // when a notification arrives and the user taps it. Call it on the UI thread.
+// A tap that starts the app comes in the activity's launch intent, which ProcessIntent hands on.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
 using System.Threading.Tasks;
 
 namespace Plugin.FirebasePushNotification
@@ -43,6 +47,21 @@ namespace Plugin.FirebasePushNotification
         {
             Token = "device-" + Guid.NewGuid().ToString("N");
             OnTokenRefresh?.Invoke(this, new FirebasePushNotificationTokenEventArgs(Token));
+        }
+
+        /// <summary>
+        /// The activity's intent: when it carries a tapped notification's data (its extras), raises
+        /// <see cref="OnNotificationOpened"/> with them.
+        /// </summary>
+        public static void ProcessIntent(Activity activity, Intent intent)
+        {
+            var extras = intent?.Extras;
+            if (extras != null && !extras.IsEmpty)
+            {
+                var data = extras.KeySet().ToDictionary(key => key, key => (object)extras.GetString(key));
+                var manager = (FirebasePushNotificationManager)CrossFirebasePushNotification.Current;
+                manager.OnNotificationOpened?.Invoke(manager, new FirebasePushNotificationResponseEventArgs(data));
+            }
         }
 
         /// <summary>

@@ -1,21 +1,31 @@
-// Stand-in for Xamarin.Essentials.Preferences (Xamarin.Essentials package): the preferences are kept in memory.
+// Stand-in for Xamarin.Essentials.Preferences (Xamarin.Essentials package): the preferences are kept in a file of
+// the app's private storage (the Personal folder, where the app's database is too), so they outlive the app.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
 
 namespace Xamarin.Essentials
 {
     /// <summary>
-    /// The app's preferences by key, for as long as the process runs.
+    /// The app's preferences by key, read from their file when the device's storage changed and written back
+    /// at every change.
     /// </summary>
     public static class Preferences
     {
         private static readonly Dictionary<string, object> _values = new Dictionary<string, object>();
 
+        private static string _loadedFrom;
+
+        private static string FilePath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.DoNotVerify), "Xamarin.Essentials.Preferences.json");
+
         public static bool ContainsKey(string key)
         {
             lock (_values)
             {
-                return _values.ContainsKey(key);
+                return Values.ContainsKey(key);
             }
         }
 
@@ -23,7 +33,8 @@ namespace Xamarin.Essentials
         {
             lock (_values)
             {
-                _values.Remove(key);
+                Values.Remove(key);
+                Save();
             }
         }
 
@@ -31,7 +42,8 @@ namespace Xamarin.Essentials
         {
             lock (_values)
             {
-                _values.Clear();
+                Values.Clear();
+                Save();
             }
         }
 
@@ -64,7 +76,7 @@ namespace Xamarin.Essentials
         {
             lock (_values)
             {
-                return _values.TryGetValue(key, out var value) && value is T typed ? typed : defaultValue;
+                return Values.TryGetValue(key, out var value) && value is T typed ? typed : defaultValue;
             }
         }
 
@@ -72,8 +84,43 @@ namespace Xamarin.Essentials
         {
             lock (_values)
             {
-                _values[key] = value;
+                Values[key] = value;
+                Save();
             }
+        }
+
+        /// <summary>
+        /// The values, loaded anew from the file of the device's storage when that is another than last time.
+        /// A value is kept in the file with a letter for its type: s, b or d (a round-trip date).
+        /// </summary>
+        private static Dictionary<string, object> Values
+        {
+            get
+            {
+                if (_loadedFrom != FilePath)
+                {
+                    _loadedFrom = FilePath;
+                    _values.Clear();
+                    var stored = File.Exists(_loadedFrom) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(_loadedFrom)) : new Dictionary<string, string>();
+                    foreach (var (key, text) in stored)
+                    {
+                        var value = text.Substring(2);
+                        _values[key] = text[0] == 'b' ? bool.Parse(value) : text[0] == 'd' ? DateTime.Parse(value, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind) : value;
+                    }
+                }
+                return _values;
+            }
+        }
+
+        private static void Save()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(_loadedFrom));
+            File.WriteAllText(_loadedFrom, JsonSerializer.Serialize(_values.ToDictionary(p => p.Key, p => p.Value switch
+            {
+                bool b => "b:" + b,
+                DateTime d => "d:" + d.ToString("o", CultureInfo.InvariantCulture),
+                _ => "s:" + p.Value
+            })));
         }
     }
 }

@@ -99,10 +99,13 @@ namespace Prism.Common
                 navigation.Popped += (s, e) => PageNavigationService.OnSystemBack(e.Page);
         }
 
-        /// <summary>When the page on screen changed, the old one disappears and the new one appears.</summary>
+        /// <summary>
+        /// When the page on screen changed, the old one disappears and the new one appears; before the platform
+        /// shows the app (no page of it on the platform yet) the platform makes its first page appear.
+        /// </summary>
         public static void Show(Page before, Page after)
         {
-            if (before == after)
+            if (before == after || before?.IsPlatformEnabled != true)
                 return;
             before?.SendDisappearing();
             after?.SendAppearing();

@@ -8,5 +8,9 @@ namespace Rg.Plugins.Popup.Pages
     /// </summary>
     public class PopupPage : ContentPage
     {
+        /// <summary>
+        /// A popup leaves the back key to its stack, which closes it.
+        /// </summary>
+        protected override bool OnBackButtonPressed() => false;
     }
 }

@@ -47,7 +47,7 @@ namespace WELVELIN.Tests.Jobs
             Assert.Contains("label  20,25 KM", phone.Text);
             Assert.Contains("Remaining transferred balance: 3,20 KM", phone.Text);
             Assert.Contains("Ana Anić", phone.Text);
-            Assert.Equal("3871234567890", (await phone.ViewModelAsync<CardPageViewModel>()).QRCode);
+            Assert.Contains("qr     3871234567890", phone.Text);
         }
 
         [Fact]

@@ -47,12 +47,7 @@ namespace WELVELIN.Tests.Jobs
         public async Task News_Search_ShowsOnlyMatchingNews()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            await phone.DoAsync("menu", "tap News", "tap Search", "type Search: dupli");
-
-            // The search runs on the entry's return key, which the host cannot press: its command is run.
-            var vm = await phone.ViewModelAsync<NewsPageViewModel>();
-            await Device.InvokeOnMainThreadAsync(() => vm.SearchCommand.Execute());
-            await phone.ReadAsync();
+            await phone.DoAsync("menu", "tap News", "tap Search", "type Search: dupli", "enter Search:");
 
             Assert.Contains("Dupli povrat novca", phone.Text);
             Assert.DoesNotContain("Nova poslovnica", phone.Text);

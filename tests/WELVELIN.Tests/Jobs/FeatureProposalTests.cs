@@ -50,11 +50,7 @@ namespace WELVELIN.Tests.Jobs
         public async Task AllProposals_SearchByTerm_ShowsTheMatchingOnes()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            await phone.DoAsync("menu", "tap Feature proposals", "tap View all", "tap 1", "type Search by term: račun");
-
-            var vm = await phone.ViewModelAsync<FeatureProposalPageViewModel>();
-            await Device.InvokeOnMainThreadAsync(() => vm.InputViewCompletedCommand.Execute());
-            await phone.ReadAsync();
+            await phone.DoAsync("menu", "tap Feature proposals", "tap View all", "tap 1", "type Search by term: račun", "enter Search by term:");
 
             Assert.Equal(1, Items(phone));
             Assert.Contains("Digitalni računi", phone.Text);

@@ -52,7 +52,7 @@ namespace WELVELIN.Tests.Jobs
 
             var gift = phone.Store.Gifts.Single(g => g.Id == 1);
             Assert.NotEqual(GiftStatus.Unopened, gift.Status);
-            Assert.Equal(gift.Uid.ToString(), (await phone.ViewModelAsync<GiftDetailsPageViewModel>()).QrCode);
+            Assert.Contains("qr     " + gift.Uid, phone.Text);
             Assert.Contains("Šolja WELVELIN", phone.Text);
         }
 
@@ -64,7 +64,7 @@ namespace WELVELIN.Tests.Jobs
             await phone.DoAsync("menu", "tap My gifts", "tap Poklon bon 10 KM");
 
             Assert.StartsWith("== GiftDetailsPage", phone.Text);
-            Assert.Equal("6f1c2d3e-4a5b-4c6d-8e7f-9a0b1c2d3e4f", (await phone.ViewModelAsync<GiftDetailsPageViewModel>()).QrCode);
+            Assert.Contains("qr     6f1c2d3e-4a5b-4c6d-8e7f-9a0b1c2d3e4f", phone.Text);
         }
 
         [Fact]

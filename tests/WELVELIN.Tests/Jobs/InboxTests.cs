@@ -40,14 +40,13 @@ namespace WELVELIN.Tests.Jobs
         public async Task Inbox_SearchByTerm_KeepsTheMatchingMessages_AndRemovingTheTermBringsAllBack()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            await phone.DoAsync("menu", "tap Messages", "tap 4", "type Search messages: POKLON");
+            await phone.DoAsync("menu", "tap Messages", "tap 4", "type Search messages: POKLON", "enter Search messages:");
 
-            var vm = await phone.ViewModelAsync<AppInboxMessagePageViewModel>();
-            await Device.InvokeOnMainThreadAsync(() => vm.InputViewCompletedCommand.Execute());
-            await phone.ReadAsync();
             Assert.Contains("Novi poklon", phone.Text);
             Assert.DoesNotContain("Akcija na kafu", phone.Text);
 
+            // The chip group shows no line: its removal goes through the command it is bound to.
+            var vm = await phone.ViewModelAsync<AppInboxMessagePageViewModel>();
             await Device.InvokeOnMainThreadAsync(() => vm.ChildRemovedCommand.Execute());
             await phone.ReadAsync();
             Assert.Contains("Akcija na kafu", phone.Text);
@@ -57,11 +56,7 @@ namespace WELVELIN.Tests.Jobs
         public async Task Inbox_SearchWithoutMatch_ShowsTheNoSearchResultsMessage()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            await phone.DoAsync("menu", "tap Messages", "tap 4", "type Search messages: nema");
-
-            var vm = await phone.ViewModelAsync<AppInboxMessagePageViewModel>();
-            await Device.InvokeOnMainThreadAsync(() => vm.InputViewCompletedCommand.Execute());
-            await phone.ReadAsync();
+            await phone.DoAsync("menu", "tap Messages", "tap 4", "type Search messages: nema", "enter Search messages:");
 
             Assert.Contains("No search results", phone.Text);
             Assert.DoesNotContain("Dobro došli", phone.Text);

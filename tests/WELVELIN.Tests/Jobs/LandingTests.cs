@@ -5,8 +5,8 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A1 start-up and landing gate: the update page when the store has a newer version, the device
-    /// registered with the server once signed in.
+    /// A1 start-up and landing gate: the update page when the store has a newer version, a signed-in user
+    /// straight to the offers, the device registered with the server once signed in.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class LandingTests
@@ -17,6 +17,16 @@ namespace WELVELIN.Tests.Jobs
             await using var phone = await Phone.StartAsync(arrange: s => s.MobileApps.ForEach(a => a.Version = "1.10"));
 
             Assert.StartsWith("== UpdateAppPage", phone.Text);
+        }
+
+        [Fact]
+        public async Task SignedIn_StartedAgain_GoesStraightToTheOffers()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+
+            await phone.RestartAsync();
+
+            Assert.StartsWith("== ProductPage", phone.Text);
         }
 
         [Fact]

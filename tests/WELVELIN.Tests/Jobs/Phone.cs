@@ -70,6 +70,23 @@ namespace WELVELIN.Tests.Jobs
             Environment.SetEnvironmentVariable("API_BASE_URL", $"http://127.0.0.1:{port}");
             Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory("phone").FullName);
             Xamarin.Essentials.Preferences.Clear();
+            await phone.LaunchAsync();
+            if (email != null)
+            {
+                var password = phone.Store.Users.Single(u => u.Email == email).Password;
+                await phone.DoAsync("type Email: " + email, "tap Sign in", "type Password: " + password, "tap Sign in");
+            }
+            return phone;
+        }
+
+        /// <summary>
+        /// The app ends and is launched again on the same device (its preferences and database kept), as the host
+        /// is started with its arguments (push key=value ... for a tapped notification).
+        /// </summary>
+        public Task RestartAsync(params string[] arguments) => LaunchAsync(arguments);
+
+        private async Task LaunchAsync(params string[] arguments)
+        {
             if (!hooked)
             {
                 Dialogs.Hook();
@@ -83,22 +100,16 @@ namespace WELVELIN.Tests.Jobs
                 field.SetValue(CrossFirebasePushNotification.Current, null);
             if (PopupNavigation.Instance.PopupStack.Count > 0)
                 await Device.InvokeOnMainThreadAsync(() => PopupNavigation.Instance.PopAllAsync(false));
-            phone.activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly);
-            await phone.ReadAsync();
+            activity = await UiThread.StartActivityAsync(typeof(MainActivity).Assembly, AndroidHost.Program.LaunchIntent(arguments));
+            await ReadAsync();
             // The landing page waits on the backend, not on the UI thread: read until it has moved on.
-            for (var i = 0; i < 50 && (phone.Text.StartsWith("== LandingPage") || phone.Text.StartsWith("== BlankLoadingPage")); i++)
-                await phone.ReadAsync();
-            if (email != null)
-            {
-                var password = phone.Store.Users.Single(u => u.Email == email).Password;
-                await phone.DoAsync("type Email: " + email, "tap Sign in", "type Password: " + password, "tap Sign in");
-            }
-            return phone;
+            for (var i = 0; i < 50 && (Text.StartsWith("== LandingPage") || Text.StartsWith("== BlankLoadingPage")); i++)
+                await ReadAsync();
         }
 
         /// <summary>
-        /// Runs each command as the host does: tap, type, pick name their line by its text (the first line
-        /// containing it) instead of its number; back, menu, push as typed.
+        /// Runs each command as the host does: tap, type, enter, pick name their line by its text (the first line
+        /// containing it) instead of its number; back, menu, push, token as typed.
         /// </summary>
         public async Task<string> DoAsync(params string[] commands)
         {
@@ -106,11 +117,11 @@ namespace WELVELIN.Tests.Jobs
             {
                 var words = command.Split(' ', 2);
                 var line = command;
-                if (words[0] is "tap" or "type" or "pick")
+                if (words[0] is "tap" or "type" or "enter" or "pick")
                 {
                     var rest = words[1];
                     var value = "";
-                    if (words[0] != "tap")
+                    if (words[0] is "type" or "pick")
                     {
                         var cut = words[0] == "type" ? rest.IndexOf(": ", StringComparison.Ordinal) + 1 : rest.LastIndexOf(' ');
                         value = rest.Substring(cut + 1);

@@ -47,10 +47,11 @@ namespace WELVELIN.Tests.Jobs
             var ana = phone.Store.Users.Single(u => u.Email == Phone.Ana);
 
             // The first heart is the first offer's (Kafa).
-            await phone.DoAsync("tap button (icon)");
+            await phone.DoAsync("tap check  [ ]");
             Assert.Contains(1, ana.Favorites);
+            Assert.Equal(phone.Find("Kafa") + 1, phone.Find("check  [x]"));
 
-            await phone.DoAsync("tap button (icon)");
+            await phone.DoAsync("tap check  [x]");
             Assert.DoesNotContain(1, ana.Favorites);
         }
 

@@ -89,9 +89,7 @@ namespace WELVELIN.Tests.Jobs
             await using var phone = await Phone.StartAsync(Phone.Marko);
 
             await phone.DoAsync("tap Your profile is not complete.", "pick NotSpecified 2");
-            // The date picker is no line of the screen: the date goes through the view model it is bound to.
-            var profile = await phone.ViewModelAsync<ProfilePageViewModel>();
-            await Device.InvokeOnMainThreadAsync(() => profile.DateOfBirth = new DateTime(1990, 5, 17));
+            await phone.DoAsync($"type {phone.Find("Date of birth") + 1} date   : 1990-05-17");
             await phone.DoAsync(Type(phone, "Street", "Titova"), Type(phone, "House number", "3"), Type(phone, "ZIP code", "88000"));
             await phone.DoAsync(Type(phone, "Place", "Mostar"), Type(phone, "Hobby", "Šah"), "tap Save");
             await phone.AnswerAsync("OK");

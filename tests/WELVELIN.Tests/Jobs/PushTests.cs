@@ -1,9 +1,7 @@
 using System.Linq;
 using System.Threading.Tasks;
 using BriroRex.Xamarin.Forms.Wrapper;
-using BriroRex.Xamarin.Security.Events;
 using Plugin.FirebasePushNotification;
-using Prism.Events;
 using Prism.Ioc;
 using WELVELIN.Mobile.WELVELIN.Mobile.Core.Services;
 using Xamarin.Forms;
@@ -33,27 +31,18 @@ namespace WELVELIN.Tests.Jobs
         }
 
         /// <summary>
-        /// A tap that starts the app reaches it before the landing appears; the host can deliver a push only once the
-        /// app runs, so the not-yet-running state is set on the app's own navigation service, and the landing is
-        /// reached by the app's own route into it (the go-to-landing event).
+        /// A tap that starts the app comes in its launch intent: the landing keeps the message and opens it.
         /// </summary>
         [Fact]
-        public async Task TappedPush_BeforeTheLandingAppeared_IsKept_AndOpenedByTheLanding()
+        public async Task TappedPush_ThatStartsTheApp_IsOpenedByTheLanding()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            var navigation = Resolve<IMyNavigationService>();
-            navigation.IsAppRunning = false;
 
-            await phone.DoAsync("push appInboxMessageId=1");
-            Assert.StartsWith("== ProductPage", phone.Text);
-            Assert.Equal(1, navigation.PushNotificationId);
-
-            await Device.InvokeOnMainThreadAsync(() => Resolve<IEventAggregator>().GetEvent<GoToLandingPageEvent>().Publish());
-            await phone.ReadAsync();
+            await phone.RestartAsync("push", "appInboxMessageId=1");
 
             Assert.StartsWith("== AppInboxMessageDetailsPage", phone.Text);
             Assert.Contains("Dobro došli", phone.Text);
-            Assert.Null(navigation.PushNotificationId);
+            Assert.Null(Resolve<IMyNavigationService>().PushNotificationId);
         }
 
         [Fact]
@@ -109,8 +98,7 @@ namespace WELVELIN.Tests.Jobs
             var usage = phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active);
             Assert.Equal(device.Token, usage.FcmRegistrationToken);
 
-            await Device.InvokeOnMainThreadAsync(device.RefreshToken);
-            await phone.ReadAsync();
+            await phone.DoAsync("token");
 
             Assert.Equal(device.Token, phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active).FcmRegistrationToken);
             Assert.Equal(usage.Identifier, phone.Store.MobileAppUsages.Single(u => u.UserId == 1 && u.Active).Identifier);
@@ -122,8 +110,7 @@ namespace WELVELIN.Tests.Jobs
             await using var phone = await Phone.StartAsync();
             var device = (FirebasePushNotificationManager)CrossFirebasePushNotification.Current;
 
-            await Device.InvokeOnMainThreadAsync(device.RefreshToken);
-            await phone.ReadAsync();
+            await phone.DoAsync("token");
 
             Assert.Equal(device.Token, PreferencesWrapper.FcmRegistrationToken);
             Assert.Empty(phone.Store.MobileAppUsages);

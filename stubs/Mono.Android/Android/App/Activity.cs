@@ -14,6 +14,11 @@ namespace Android.App
         /// </summary>
         public bool IsFinishing { get; private set; }
 
+        /// <summary>
+        /// What the activity was started with (a tapped notification's data in its extras).
+        /// </summary>
+        public Intent Intent { get; private set; }
+
         protected virtual void OnCreate(Bundle savedInstanceState) { }
 
         /// <summary>
@@ -27,8 +32,9 @@ namespace Android.App
         /// Starts the activity; the app's private files folder (the Personal special folder, under the device's
         /// home) exists before it runs, as on Android.
         /// </summary>
-        internal void Create(Bundle savedInstanceState)
+        internal void Create(Intent intent, Bundle savedInstanceState)
         {
+            Intent = intent;
             System.IO.Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.DoNotVerify));
             OnCreate(savedInstanceState);
         }

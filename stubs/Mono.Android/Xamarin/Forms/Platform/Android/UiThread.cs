@@ -24,16 +24,17 @@ namespace Xamarin.Forms.Platform.Android
 
         /// <summary>
         /// Creates the activity of the assembly marked [Activity(MainLauncher = true)] and calls its
-        /// OnCreate on the UI thread, as Android launches an app. Faults with OnCreate's exception.
+        /// OnCreate on the UI thread, as Android launches an app, with the intent given (a launcher's has no
+        /// extras). Faults with OnCreate's exception.
         /// </summary>
-        public static async Task<Activity> StartActivityAsync(Assembly assembly)
+        public static async Task<Activity> StartActivityAsync(Assembly assembly, global::Android.Content.Intent intent = null)
         {
             var type = assembly.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             Activity activity = null;
             await InvokeAsync(() =>
             {
                 activity = (Activity)Activator.CreateInstance(type);
-                activity.Create(null);
+                activity.Create(intent ?? new global::Android.Content.Intent(), null);
             });
             return activity;
         }
