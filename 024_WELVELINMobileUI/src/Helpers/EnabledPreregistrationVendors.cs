@@ -8,12 +8,14 @@ namespace WELVELIN.Mobile.UI.Helpers
     /// </summary>
     public static class EnabledPreregistrationVendors
     {
-        /// <summary>The app signs in by email and password only.</summary>
+        /// <summary>The app signs in by email and password, and with Google or Facebook in the web view.</summary>
         public static PreregistrationEnabledVendors GetPreregistrationEnabledVendors()
         {
             return new PreregistrationEnabledVendors
             {
-                IsInternalLoginEnabled = true
+                IsInternalLoginEnabled = true,
+                IsGoogleLoginEnabled = true,
+                IsFacebookLoginEnabled = true
             };
         }
     }

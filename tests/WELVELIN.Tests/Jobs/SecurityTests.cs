@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using BriroRex.Xamarin.Security.Facade;
-using BriroRex.Xamarin.Security.ViewModels;
 using BriroRex.Xamarin.Security.Wrapper;
 using Prism;
 using Prism.Ioc;
@@ -22,25 +21,17 @@ namespace WELVELIN.Tests.Jobs
         private static IContainerProvider Container => ((PrismApplicationBase)Application.Current).Container;
 
         [Fact]
-        public async Task Preregistration_OffersEmailOnly_AndAKnownAddressAsksForThePassword()
+        public async Task Preregistration_OffersGoogleFacebookAndEmail_AndAKnownAddressAsksForThePassword()
         {
             await using var phone = await Phone.StartAsync();
+            Assert.Contains("Continue with Facebook", phone.Text);
+            Assert.Contains("Continue with Google", phone.Text);
+            Assert.DoesNotContain("Continue with Twitter", phone.Text);
             Assert.Contains("or with your email address", phone.Text);
-            Assert.DoesNotContain("Sign in with", phone.Text);
 
             await phone.DoAsync("type Email: " + Phone.Ana, "tap Sign in");
 
             Assert.StartsWith("== InternalSignInPage", phone.Text);
-        }
-
-        // The app enables only the email sign-in (EnabledPreregistrationVendors), so no provider button shows;
-        // the provider sign-in is started with the preregistration view model's own command, as its button does.
-        private static async Task SignInWithAsync(Phone phone, string provider)
-        {
-            var vm = await phone.ViewModelAsync<PreregistrationPageViewModel>();
-            await Device.InvokeOnMainThreadAsync(() => vm.ExternalSignInCommand.Execute(provider));
-            await phone.ReadAsync();
-            await phone.ReadAsync();
         }
 
         [Fact]
@@ -48,20 +39,20 @@ namespace WELVELIN.Tests.Jobs
         {
             await using var phone = await Phone.StartAsync();
 
-            await SignInWithAsync(phone, "Google");
+            await phone.DoAsync("tap Continue with Google");
 
             Assert.StartsWith("== ProductPage", phone.Text);
             Assert.Equal(Phone.Ana, SecurityPreferencesWrapper.Email);
         }
 
         [Theory]
-        [InlineData("Twitter", "PreregistrationPage")] // no user linked: AccessDenied, back to the start signed out
+        [InlineData("Google", "PreregistrationPage")] // Ana unlinked, no user is: AccessDenied, back to the start signed out
         [InlineData("Facebook", "RegisterNoticePage")] // linked to Nedim, who is not registered
         public async Task ExternalSignIn_Refused_OpensItsPageAndKeepsNoToken(string provider, string page)
         {
-            await using var phone = await Phone.StartAsync();
+            await using var phone = await Phone.StartAsync(arrange: s => s.Users[0].ExternalSchemes.Clear());
 
-            await SignInWithAsync(phone, provider);
+            await phone.DoAsync("tap Continue with " + provider);
 
             Assert.StartsWith("== " + page, phone.Text);
             Assert.Equal("", SecurityPreferencesWrapper.AccessToken);
