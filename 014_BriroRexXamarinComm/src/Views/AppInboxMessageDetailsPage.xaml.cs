@@ -28,8 +28,8 @@ namespace BriroRex.Xamarin.Comm.Views
             }
 
 
-            // Default back handling still runs after the command.
-            return base.OnBackButtonPressed();
+            // The command has handled the key (it opens the inbox), so the system does not close the app.
+            return true;
         }
     }
 }

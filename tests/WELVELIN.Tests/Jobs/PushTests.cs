@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using BriroRex.Xamarin.Forms.Wrapper;
 using BriroRex.Xamarin.Security.Events;
@@ -7,6 +8,7 @@ using Prism.Events;
 using Prism.Ioc;
 using WELVELIN.Mobile.WELVELIN.Mobile.Core.Services;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace WELVELIN.Tests.Jobs
@@ -95,10 +97,12 @@ namespace WELVELIN.Tests.Jobs
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
 
-            await phone.DoAsync("push appInboxMessageId=1", "tap Cancel");
+            await phone.DoAsync("push appInboxMessageId=1", "back");
 
             Assert.StartsWith("== AppInboxMessagePage", phone.Text);
             Assert.Contains("Akcija na kafu", phone.Text);
+            // The page handled the key: the activity goes on (the host would end at a finished one).
+            Assert.False(((Android.App.Activity)typeof(Platform).GetProperty("Activity", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsFinishing);
         }
 
         [Fact]
