@@ -70,7 +70,10 @@ public static class CommEndpoints
         {
             var id = (await Api.Body<AppInboxMessageGetDetailsReq>(c)).Id;
             var m = Inbox(s, c, null).FirstOrDefault(x => x.Id == id);
-            return m == null ? Results.NotFound() : Api.Json(new AppInboxMessageGetDetailsRes
+            if (m == null) return Results.NotFound();
+            // A PUT: the message handed out is viewed, as the app takes it (a message opened from a push).
+            m.ViewedAt ??= DateTime.Now;
+            return Api.Json(new AppInboxMessageGetDetailsRes
             {
                 Id = m.Id, Title = m.Title, Body = m.Body, ViewedAt = m.ViewedAt, PagePrefix = m.PagePrefix,
                 PageIdentifier = m.PageIdentifier, VisibleFromFormatted = Api.DayTime(m.VisibleFrom)

@@ -186,8 +186,8 @@ namespace BriroRex.Xamarin.Comm.ViewModels
                     Body = appInboxMessageGetDetailsResponse.Body;
                     SentAt = appInboxMessageGetDetailsResponse.VisibleFromFormatted;
 
-                    // On this path the message is marked seen only in the UI. Neither the server
-                    // nor the local repository is updated here.
+                    // The server marked the message viewed when it sent the details (GetDetails is
+                    // a PUT); the local repository is not updated here.
                     Device.BeginInvokeOnMainThread(() =>
                     {
                         _appInboxMessageListItemModel.SeenByUser = true;

@@ -27,11 +27,13 @@ namespace WELVELIN.Tests.Jobs
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
 
-            await phone.DoAsync("push appInboxMessageId=1");
+            await phone.DoAsync("push appInboxMessageId=2");
 
             Assert.StartsWith("== AppInboxMessageDetailsPage", phone.Text);
-            Assert.Contains("Hvala što koristite WELVELIN aplikaciju.", phone.Text);
+            Assert.Contains("Čeka vas novi poklon.", phone.Text);
             Assert.Null(Resolve<IMyNavigationService>().PushNotificationId);
+            Assert.NotNull(phone.Store.InboxMessages.Single(m => m.Id == 2).ViewedAt);
+            Assert.Contains("Messages | 1", await phone.DoAsync("back", "menu"));
         }
 
         /// <summary>
