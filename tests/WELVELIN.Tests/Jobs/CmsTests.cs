@@ -185,7 +185,10 @@ namespace WELVELIN.Tests.Jobs
         public async Task Survey_AnsweredAndFinished_ServerHoldsTheAnswers()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            await phone.DoAsync("menu", "tap Surveys", "tap Zadovoljstvo kupovinom", "tap Start", "pick Your answer 1", "tap Next", "tap Next", "tap Next");
+            await phone.DoAsync("menu", "tap Surveys", "tap Zadovoljstvo kupovinom", "tap Start", "pick Your answer 1", "tap Next");
+            await phone.DoAsync("tap (icon)", "tap Grickalice", "tap Kozmetika", "tap Confirm");
+            Assert.Contains("Your answer: Grickalice, Kozmetika", phone.Text);
+            await phone.DoAsync("tap Next", "tap Next");
             Assert.Contains("4 / 4", phone.Text);
 
             await phone.DoAsync("type Your answer: Više voća", "tap Finish");
@@ -194,6 +197,7 @@ namespace WELVELIN.Tests.Jobs
             var answers = JsonConvert.DeserializeObject<SurveyCompleteReq>(phone.Store.Surveys[0].Completions.Single(c => c.UserId == 1).Answers)
                 .QuestionGroups.SelectMany(g => g.Questions).ToList();
             Assert.Equal(2, answers.Single(a => a.Id == 1).ChoiceId);
+            Assert.Equal(new[] { 5, 6 }, answers.Single(a => a.Id == 2).ChoiceIds);
             Assert.Equal("Više voća", answers.Single(a => a.Id == 4).FreeInput);
         }
 

@@ -7,8 +7,9 @@ using Xamarin.Forms;
 namespace BriroRex.Xamarin.Forms.Controls.MultiSelectPicker
 {
     /// <summary>
-    /// A read-only Editor showing the selected titles; focusing it opens the list of choices, where a
-    /// tap toggles a choice's IsSelected, and the Confirm button closes the list.
+    /// A read-only Editor showing the selected titles; a tap on it opens the list of choices (a read-only
+    /// Editor takes no focus on Android), where a tap toggles a choice's IsSelected, and the Confirm
+    /// button closes the list.
     /// </summary>
     public class BriroRexMultiSelectPicker : ValidatedInput
     {
@@ -23,7 +24,7 @@ namespace BriroRex.Xamarin.Forms.Controls.MultiSelectPicker
             var confirm = new Button();
             confirm.BindTo(Button.TextProperty, this, nameof(Confirm));
             confirm.Clicked += (s, e) => _choices.IsVisible = false;
-            Input.Focused += (s, e) => _choices.IsVisible = true;
+            Input.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => _choices.IsVisible = true) });
             Layout.Children.Add(_choices);
             _choices.Children.Add(confirm);
         }
