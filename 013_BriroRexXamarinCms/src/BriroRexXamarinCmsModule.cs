@@ -11,7 +11,7 @@ using Xamarin.Essentials.Interfaces;
 namespace BriroRex.Xamarin.Cms
 {
     /// <summary>
-    /// The news, FAQ and survey module. The repositories need an ICmsDbContext, which the app
+    /// The news, FAQ, survey and documents module. The repositories need an ICmsDbContext, which the app
     /// registers.
     /// </summary>
     public class BriroRexXamarinCmsModule : IModule
@@ -21,6 +21,7 @@ namespace BriroRex.Xamarin.Cms
             containerRegistry.Register<INewsService, NewsService>();
             containerRegistry.Register<IFaqService, FaqService>();
             containerRegistry.Register<ISurveyService, SurveyService>();
+            containerRegistry.Register<IDocumentService, DocumentService>();
             containerRegistry.Register<INewsRepository, NewsRepository>();
             containerRegistry.Register<IFaqRepository, FaqRepository>();
             containerRegistry.Register<IBrowser, BrowserImplementation>();

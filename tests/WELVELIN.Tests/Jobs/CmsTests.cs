@@ -7,7 +7,6 @@ using BriroRex.Cms.Facade.Public.Models.Faq;
 using BriroRex.Cms.Facade.Public.Models.News;
 using BriroRex.Comm.Root.Facade.Public.Models.Survey;
 using BriroRex.Xamarin.Cms.Facade;
-using BriroRex.Xamarin.Cms.Services;
 using BriroRex.Xamarin.Cms.ViewModels;
 using Newtonsoft.Json;
 using Prism;
@@ -215,9 +214,8 @@ namespace WELVELIN.Tests.Jobs
         public async Task Documents_ServiceListsTheServersDocuments()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            // Nothing in the app asks for IDocumentService (no page lists documents), so the Cms module does not
-            // register it: the running app's container builds the service with the app's own client and URLs.
-            IDocumentService documents = ((PrismApplicationBase)Application.Current).Container.Resolve<DocumentService>();
+            // No page lists documents: the service is resolved from the running app's container.
+            var documents = ((PrismApplicationBase)Application.Current).Container.Resolve<IDocumentService>();
 
             var list = await documents.GetAllDocuments();
 
