@@ -9,21 +9,17 @@ namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
     /// M5 chat browser, M6 chat box, M7 channel info and leaving a room, M8 channel settings, M9 create a chat room.
-    /// No menu item leads to the chat: the app reaches it where it navigates to a page by name, an inbox
-    /// message whose "More details" names ChatBrowserPage.
+    /// No menu item leads to the chat: the app reaches it where it navigates to a page by name, the sample
+    /// inbox message whose "More details" names ChatBrowserPage.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class ChatTests
     {
-        /// <summary>Starts as Ana and opens the chat browser from an inbox message that points at it.</summary>
+        /// <summary>Starts as Ana and opens the chat browser from the inbox message that points at it.</summary>
         private static async Task<Phone> ChatAsync(Action<Store> arrange = null)
         {
-            var phone = await Phone.StartAsync(Phone.Ana, s =>
-            {
-                s.InboxMessages.Single(m => m.Id == 2).PagePrefix = "ChatBrowserPage";
-                arrange?.Invoke(s);
-            });
-            await phone.DoAsync("menu", "tap Messages", "tap Novi poklon", "tap More details");
+            var phone = await Phone.StartAsync(Phone.Ana, arrange);
+            await phone.DoAsync("menu", "tap Messages", "tap Razgovarajte s nama", "tap More details");
             return phone;
         }
 

@@ -36,7 +36,7 @@ namespace WELVELIN.Tests.Jobs
             await phone.DoAsync("menu", "tap Messages");
 
             var database = new SQLiteAsyncConnection(DatabaseFile);
-            Assert.Equal(3, await database.Table<AppInboxMessage>().CountAsync());
+            Assert.Equal(4, await database.Table<AppInboxMessage>().CountAsync());
             await database.CloseAsync();
         }
 

@@ -72,8 +72,8 @@ namespace WELVELIN.Tests.Jobs
 
             var grid = await Service<IAppInboxMessageService>().GetGridAsync(new AppInboxMessageGridReq { PageNumber = 2, PageSize = 2 });
 
-            Assert.Equal(3, grid.Total);
-            Assert.Equal("Dobro došli", grid.Records.Single().Title);
+            Assert.Equal(4, grid.Total);
+            Assert.Equal(new[] { "Razgovarajte s nama", "Dobro došli" }, grid.Records.Select(r => r.Title));
         }
     }
 }
