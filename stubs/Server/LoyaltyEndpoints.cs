@@ -186,11 +186,17 @@ public static class LoyaltyEndpoints
         app.MapGet("/Api/Games/GetDetails", (HttpContext c, Store s) =>
         {
             var g = s.Games.FirstOrDefault(x => x.Id == Api.Query<GameDetailsReq>(c).Id);
-            return g == null ? Results.NotFound() : Api.Json(new GameDetailsRes
+            if (g == null) return Results.NotFound();
+            // The signed-in user's participation: the game amount their purchases in the game's period gained;
+            // each Ratio of it raises the multiplier by one.
+            var amount = g.Ratio == null ? null : (decimal?)s.CashbackTransactions
+                .Where(t => t.UserId == Api.Me(c).Id && t.TimeStamp >= g.StartsAt && t.TimeStamp <= g.EndsAt).Sum(t => t.GainedGameAmount ?? 0);
+            var multiplier = 1 + (int?)(amount / g.Ratio);
+            return Api.Json(new GameDetailsRes
             {
                 Id = g.Id, Type = g.Type, Name = g.Name, CoverImageUrl = g.CoverImageUrl, RulesUrl = g.RulesUrl, Description = g.Description,
-                Multiplier = g.Multiplier, Amount = g.Amount, AmountFormatted = Api.Money(g.Amount),
-                AmountNeededForNextMultiplierFormatted = Api.Money(g.AmountNeededForNextMultiplier),
+                Multiplier = multiplier, Amount = amount, AmountFormatted = Api.Money(amount),
+                AmountNeededForNextMultiplierFormatted = Api.Money(multiplier * g.Ratio - amount),
                 StartsAtFormatted = Api.Date(g.StartsAt), EndsAtFormatted = Api.Date(g.EndsAt),
                 GameRounds = g.Rounds.Select(r =>
                 {

@@ -157,9 +157,8 @@ public class Store
         public string RulesUrl { get; set; }
         public DateTimeOffset StartsAt { get; set; }
         public DateTimeOffset EndsAt { get; set; }
-        public int? Multiplier { get; set; }
-        public decimal? Amount { get; set; }
-        public decimal AmountNeededForNextMultiplier { get; set; }
+        /// <summary>Purchases' game amount per step of the multiplier; null for a game not played by purchases.</summary>
+        public decimal? Ratio { get; set; }
         public List<GameDetailsRes.GameRound> Rounds { get; set; } = new();
     }
 

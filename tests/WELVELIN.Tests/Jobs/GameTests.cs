@@ -17,7 +17,10 @@ namespace WELVELIN.Tests.Jobs
             await phone.DoAsync("menu", "tap Prize games", "tap Dupli povrat");
 
             Assert.StartsWith("== GameDetailsPage", phone.Text);
+            // Ana's purchases in the game's period gained 58,30 KM for it; a multiplier step is 50 KM.
+            Assert.Contains("Amount spent: 58,30 KM", phone.Text);
             Assert.Contains("Multiplier: 2", phone.Text);
+            Assert.Contains("Amount needed for the next multiplier: 41,70 KM", phone.Text);
             Assert.Contains("Ciklus II", phone.Text);
             Assert.Contains("10 x Poklon bon 20 KM", phone.Text);
         }
@@ -25,7 +28,7 @@ namespace WELVELIN.Tests.Jobs
         [Fact]
         public async Task Game_WithNothingSpent_ShowsNoParticipation()
         {
-            await using var phone = await Phone.StartAsync(Phone.Ana, s => s.Games[0].Amount = 0);
+            await using var phone = await Phone.StartAsync(Phone.Marko);
 
             await phone.DoAsync("menu", "tap Prize games", "tap Dupli povrat");
 
