@@ -120,7 +120,8 @@ public class Store
         public decimal RegularPrice { get; set; }
         public decimal PromotionalPrice { get; set; }
         public decimal? CashbackAmount { get; set; }
-        public decimal PremiumPrice { get; set; }
+        /// <summary>The promotional price less the cashback, as the app's offers list works it out.</summary>
+        public decimal PremiumPrice => PromotionalPrice - (CashbackAmount ?? 0);
         public string ThumbnailImageUrl { get; set; }
         public string CoverImageUrl { get; set; }
         public string RelativeUrl { get; set; }

@@ -68,13 +68,15 @@ namespace WELVELIN.Tests.Jobs
         public async Task Details_ShowPricesAndDescription()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
+            // The promotional price less the cashback, in the list and in the details alike.
+            Assert.Contains("Premium cijena 10.35 KM | Kafa", phone.Text);
 
             await phone.DoAsync("tap Kafa");
 
             Assert.StartsWith("== ProductDetailsPage", phone.Text);
             Assert.Contains("Redovna cijena | 12.90 KM", phone.Text);
             Assert.Contains("Akcijska cijena | 10.90 KM", phone.Text);
-            Assert.Contains("Premium cijena | 9.90 KM", phone.Text);
+            Assert.Contains("Premium cijena | 10.35 KM", phone.Text);
             Assert.Contains("Pakovanje od 500 g.", phone.Text);
         }
 
@@ -97,7 +99,7 @@ namespace WELVELIN.Tests.Jobs
             await phone.DoAsync("tap Čips");
 
             Assert.Null(await phone.AnswerAsync("OK"));
-            Assert.Contains("Premium cijena | 1.89 KM", phone.Text);
+            Assert.Contains("Premium cijena | 1.99 KM", phone.Text);
         }
     }
 }
