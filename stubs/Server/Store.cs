@@ -120,7 +120,8 @@ public class Store
         public decimal RegularPrice { get; set; }
         public decimal PromotionalPrice { get; set; }
         public decimal? CashbackAmount { get; set; }
-        public decimal PremiumPrice { get; set; }
+        /// <summary>The promotional price less the cashback, as the app's offers list works it out.</summary>
+        public decimal PremiumPrice => PromotionalPrice - (CashbackAmount ?? 0);
         public string ThumbnailImageUrl { get; set; }
         public string CoverImageUrl { get; set; }
         public string RelativeUrl { get; set; }
@@ -157,9 +158,8 @@ public class Store
         public string RulesUrl { get; set; }
         public DateTimeOffset StartsAt { get; set; }
         public DateTimeOffset EndsAt { get; set; }
-        public int? Multiplier { get; set; }
-        public decimal? Amount { get; set; }
-        public decimal AmountNeededForNextMultiplier { get; set; }
+        /// <summary>Purchases' game amount per step of the multiplier; null for a game not played by purchases.</summary>
+        public decimal? Ratio { get; set; }
         public List<GameDetailsRes.GameRound> Rounds { get; set; } = new();
     }
 

@@ -7,7 +7,6 @@ using BriroRex.Cms.Facade.Public.Models.Faq;
 using BriroRex.Cms.Facade.Public.Models.News;
 using BriroRex.Comm.Root.Facade.Public.Models.Survey;
 using BriroRex.Xamarin.Cms.Facade;
-using BriroRex.Xamarin.Cms.Services;
 using BriroRex.Xamarin.Cms.ViewModels;
 using Newtonsoft.Json;
 using Prism;
@@ -180,7 +179,10 @@ namespace WELVELIN.Tests.Jobs
         public async Task Survey_AnsweredAndFinished_ServerHoldsTheAnswers()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            await phone.DoAsync("menu", "tap Surveys", "tap Zadovoljstvo kupovinom", "tap Start", "pick Your answer 1", "tap Next", "tap Next", "tap Next");
+            await phone.DoAsync("menu", "tap Surveys", "tap Zadovoljstvo kupovinom", "tap Start", "pick Your answer 1", "tap Next");
+            await phone.DoAsync("tap (icon)", "tap Grickalice", "tap Kozmetika", "tap Confirm");
+            Assert.Contains("Your answer: Grickalice, Kozmetika", phone.Text);
+            await phone.DoAsync("tap Next", "tap Next");
             Assert.Contains("4 / 4", phone.Text);
 
             await phone.DoAsync("type Your answer: Više voća", "tap Finish");
@@ -189,6 +191,7 @@ namespace WELVELIN.Tests.Jobs
             var answers = JsonConvert.DeserializeObject<SurveyCompleteReq>(phone.Store.Surveys[0].Completions.Single(c => c.UserId == 1).Answers)
                 .QuestionGroups.SelectMany(g => g.Questions).ToList();
             Assert.Equal(2, answers.Single(a => a.Id == 1).ChoiceId);
+            Assert.Equal(new[] { 5, 6 }, answers.Single(a => a.Id == 2).ChoiceIds);
             Assert.Equal("Više voća", answers.Single(a => a.Id == 4).FreeInput);
         }
 
@@ -206,9 +209,8 @@ namespace WELVELIN.Tests.Jobs
         public async Task Documents_ServiceListsTheServersDocuments()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
-            // Nothing in the app asks for IDocumentService (no page lists documents), so the Cms module does not
-            // register it: the running app's container builds the service with the app's own client and URLs.
-            IDocumentService documents = ((PrismApplicationBase)Application.Current).Container.Resolve<DocumentService>();
+            // No page lists documents: the service is resolved from the running app's container.
+            var documents = ((PrismApplicationBase)Application.Current).Container.Resolve<IDocumentService>();
 
             var list = await documents.GetAllDocuments();
 

@@ -1,10 +1,12 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using BriroRex.Xamarin.Forms.Wrapper;
 using Plugin.FirebasePushNotification;
 using Prism.Ioc;
 using WELVELIN.Mobile.WELVELIN.Mobile.Core.Services;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace WELVELIN.Tests.Jobs
@@ -23,11 +25,13 @@ namespace WELVELIN.Tests.Jobs
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
 
-            await phone.DoAsync("push appInboxMessageId=1");
+            await phone.DoAsync("push appInboxMessageId=2");
 
             Assert.StartsWith("== AppInboxMessageDetailsPage", phone.Text);
-            Assert.Contains("Hvala što koristite WELVELIN aplikaciju.", phone.Text);
+            Assert.Contains("Čeka vas novi poklon.", phone.Text);
             Assert.Null(Resolve<IMyNavigationService>().PushNotificationId);
+            Assert.NotNull(phone.Store.InboxMessages.Single(m => m.Id == 2).ViewedAt);
+            Assert.Contains("Messages | 1", await phone.DoAsync("back", "menu"));
         }
 
         /// <summary>
@@ -84,10 +88,12 @@ namespace WELVELIN.Tests.Jobs
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
 
-            await phone.DoAsync("push appInboxMessageId=1", "tap Cancel");
+            await phone.DoAsync("push appInboxMessageId=1", "back");
 
             Assert.StartsWith("== AppInboxMessagePage", phone.Text);
             Assert.Contains("Akcija na kafu", phone.Text);
+            // The page handled the key: the activity goes on (the host would end at a finished one).
+            Assert.False(((Android.App.Activity)typeof(Platform).GetProperty("Activity", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsFinishing);
         }
 
         [Fact]
