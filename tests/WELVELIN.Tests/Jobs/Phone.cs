@@ -47,6 +47,9 @@ namespace WELVELIN.Tests.Jobs
         /// <summary>The data of the backend stand-in, as its requests left it.</summary>
         public Store Store => server.Services.GetRequiredService<Store>();
 
+        /// <summary>True once the app's activity has finished (the host ends then).</summary>
+        public bool Finished => activity.IsFinishing;
+
         /// <summary>The screen as last read.</summary>
         public string Text { get; private set; }
 

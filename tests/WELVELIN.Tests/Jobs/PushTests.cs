@@ -1,12 +1,10 @@
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using BriroRex.Xamarin.Forms.Wrapper;
 using Plugin.FirebasePushNotification;
 using Prism.Ioc;
 using WELVELIN.Mobile.WELVELIN.Mobile.Core.Services;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace WELVELIN.Tests.Jobs
@@ -93,7 +91,7 @@ namespace WELVELIN.Tests.Jobs
             Assert.StartsWith("== AppInboxMessagePage", phone.Text);
             Assert.Contains("Akcija na kafu", phone.Text);
             // The page handled the key: the activity goes on (the host would end at a finished one).
-            Assert.False(((Android.App.Activity)typeof(Platform).GetProperty("Activity", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).IsFinishing);
+            Assert.False(phone.Finished);
         }
 
         [Fact]
