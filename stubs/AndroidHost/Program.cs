@@ -72,15 +72,16 @@ namespace AndroidHost
         internal static global::Android.Content.Intent LaunchIntent(string[] args)
         {
             var intent = new global::Android.Content.Intent();
-            foreach (var pair in args.FirstOrDefault() == "push" ? Pairs(args.Skip(1)) : Enumerable.Empty<string[]>())
+            foreach (var (key, value) in args.FirstOrDefault() == "push" ? Pairs(args.Skip(1)) : Enumerable.Empty<(string, string)>())
             {
-                intent.PutExtra(pair[0], pair.Length > 1 ? pair[1] : string.Empty);
+                intent.PutExtra(key, value);
             }
             return intent;
         }
 
-        private static System.Collections.Generic.IEnumerable<string[]> Pairs(System.Collections.Generic.IEnumerable<string> words) =>
-            words.Select(w => w.Split('=', 2));
+        /// <summary>The key=value words as pairs; a word without '=' is a key with an empty value.</summary>
+        private static System.Collections.Generic.IEnumerable<(string Key, string Value)> Pairs(System.Collections.Generic.IEnumerable<string> words) =>
+            words.Select(w => w.Split('=', 2)).Select(p => (p[0], p.Length > 1 ? p[1] : string.Empty));
 
         /// <summary>
         /// The next line of input, echoed when it comes from a file or pipe; null at its end.
@@ -133,7 +134,7 @@ namespace AndroidHost
                     (screen.Flyout ?? throw new InvalidOperationException("no menu on this page")).IsPresented = true;
                     return true;
                 case "push" when words.Length > 1:
-                    var data = Pairs(words.Skip(1)).ToDictionary(p => p[0], p => (object)(p.Length > 1 ? p[1] : string.Empty));
+                    var data = Pairs(words.Skip(1)).ToDictionary(p => p.Key, p => (object)p.Value);
                     ((FirebasePushNotificationManager)CrossFirebasePushNotification.Current).OpenNotification(data);
                     return true;
                 case "token":

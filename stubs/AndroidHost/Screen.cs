@@ -1,9 +1,9 @@
 // Part of the host example (stubs/AndroidHost): the page on screen, or the top popup, read as numbered lines of text.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using System.Globalization;
 using System.Text;
 using Android.Widget;
 using BriroRex.Xamarin.Forms.Controls;
@@ -21,8 +21,8 @@ namespace AndroidHost
     /// <summary>
     /// What the phone shows: the page's name and title, its tabs and toolbar items, then each visible label,
     /// entry, picker, date, button, switch, check, QR code, map pin, list item and tappable view, numbered for
-    /// the commands. A list row or
-    /// a tappable view is one line with the texts of its labels. Read it on the UI thread.
+    /// the commands. A list row or a tappable view is one line with the texts of its labels. Read it on the UI
+    /// thread.
     /// </summary>
     internal sealed class Screen
     {

@@ -8,9 +8,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
-using System.Threading.Tasks;
 
 namespace Plugin.FirebasePushNotification
 {
@@ -56,7 +56,7 @@ namespace Plugin.FirebasePushNotification
         public static void ProcessIntent(Activity activity, Intent intent)
         {
             var extras = intent?.Extras;
-            if (extras != null && !extras.IsEmpty)
+            if (extras != null)
             {
                 var data = extras.KeySet().ToDictionary(key => key, key => (object)extras.GetString(key));
                 var manager = (FirebasePushNotificationManager)CrossFirebasePushNotification.Current;

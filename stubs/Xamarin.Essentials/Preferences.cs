@@ -97,9 +97,10 @@ namespace Xamarin.Essentials
         {
             get
             {
-                if (_loadedFrom != FilePath)
+                var path = FilePath;
+                if (_loadedFrom != path)
                 {
-                    _loadedFrom = FilePath;
+                    _loadedFrom = path;
                     _values.Clear();
                     var stored = File.Exists(_loadedFrom) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(_loadedFrom)) : new Dictionary<string, string>();
                     foreach (var (key, text) in stored)

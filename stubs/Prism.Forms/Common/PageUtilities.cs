@@ -107,7 +107,7 @@ namespace Prism.Common
         {
             if (before == after || before?.IsPlatformEnabled != true)
                 return;
-            before?.SendDisappearing();
+            before.SendDisappearing();
             after?.SendAppearing();
         }
     }

@@ -7,8 +7,6 @@ namespace Android.OS
     {
         private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
 
-        public bool IsEmpty => _values.Count == 0;
-
         public ICollection<string> KeySet() => _values.Keys;
 
         public string GetString(string key) => _values.TryGetValue(key, out var value) ? value : null;
