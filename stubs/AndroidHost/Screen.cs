@@ -30,7 +30,7 @@ namespace AndroidHost
 
         private readonly StringBuilder text = new StringBuilder();
 
-        private readonly ConditionalWeakTable<Cell, object> appeared = new ConditionalWeakTable<Cell, object>();
+        private readonly ConditionalWeakTable<object, object> appeared = new ConditionalWeakTable<object, object>();
 
         private SfListView rowsOf;
 
@@ -181,8 +181,9 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// A ListView's header, rows and footer; a row the phone shows for the first time appears
-        /// (ItemAppearing), as it does when scrolled onto the screen.
+        /// A ListView's header, rows and footer; a row shown for an item for the first time appears
+        /// (ItemAppearing), as it does when scrolled onto the screen (a recycling list hands out new
+        /// cells for the same items).
         /// </summary>
         private void Rows(ListView list, bool grouped)
         {
@@ -206,9 +207,8 @@ namespace AndroidHost
             {
                 Walk(list.FooterElement, grouped);
             }
-            foreach (var cell in rows.Where(c => !appeared.TryGetValue(c, out _)))
+            foreach (var cell in rows.Where(c => appeared.TryAdd(c.BindingContext ?? c, null)))
             {
-                appeared.Add(cell, null);
                 list.SendCellAppearing(cell);
             }
         }

@@ -403,6 +403,12 @@ namespace WELVELIN.Mobile.UI.ViewModels
                 GenderValidationMessage = genderPropertyError.Message;
             }
 
+            var dateOfBirthPropertyError = propertyErrors.Where(pe => pe.Name.ToLower().Contains("dateofbirth")).FirstOrDefault();
+            if (dateOfBirthPropertyError != null)
+            {
+                DateOfBirthValidationMessage = dateOfBirthPropertyError.Message;
+            }
+
             var hobbyPropertyError = propertyErrors.Where(pe => pe.Name.ToLower().Contains("hobby")).FirstOrDefault();
             if (hobbyPropertyError != null)
             {

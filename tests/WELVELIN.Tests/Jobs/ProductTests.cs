@@ -46,13 +46,13 @@ namespace WELVELIN.Tests.Jobs
             await using var phone = await Phone.StartAsync(Phone.Ana);
             var ana = phone.Store.Users.Single(u => u.Email == Phone.Ana);
 
-            // The first heart is the first offer's (Kafa).
-            await phone.DoAsync("tap check  [ ]");
-            Assert.Contains(1, ana.Favorites);
-            Assert.Equal(phone.Find("Kafa") + 1, phone.Find("check  [x]"));
+            // Sok od jabuke (offer 2) is a favourite when the page opens; its heart is the line after its name.
+            await phone.DoAsync($"tap {phone.Find("Sok od jabuke") + 1} check  [x]");
+            Assert.DoesNotContain(2, ana.Favorites);
 
-            await phone.DoAsync("tap check  [x]");
-            Assert.DoesNotContain(1, ana.Favorites);
+            await phone.DoAsync($"tap {phone.Find("Sok od jabuke") + 1} check  [ ]");
+            Assert.Contains(2, ana.Favorites);
+            Assert.Contains($"{phone.Find("Sok od jabuke") + 1} check  [x]", phone.Text);
         }
 
         [Fact]

@@ -36,11 +36,13 @@ namespace WELVELIN.Tests.Jobs
             await using var phone = await Phone.StartAsync(Phone.Ana);
             await phone.DoAsync("menu", "tap My profile");
 
-            await phone.DoAsync(Type(phone, "First name", ""), Type(phone, "ZIP code", "71"), "tap Save");
+            await phone.DoAsync(Type(phone, "First name", ""), Type(phone, "ZIP code", "71"));
+            await phone.DoAsync($"type {phone.Find("Date of birth") + 1} date   : 2030-01-01", "tap Save");
 
             Assert.Null(await phone.AnswerAsync("OK"));
             Assert.Matches(@"entry  :\s+\d+ label  Ime je obavezno\.", phone.Text);
             Assert.Matches(@"entry  : 71\s+\d+ label  Poštanski broj ima 5 cifara\.", phone.Text);
+            Assert.Matches(@"date   : 2030-01-01\s+\d+ label  Datum rođenja nije ispravan\.", phone.Text);
             Assert.Equal("Ana", phone.Store.Users.Single(u => u.Email == Phone.Ana).FirstName);
         }
 
