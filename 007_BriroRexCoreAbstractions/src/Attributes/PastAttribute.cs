@@ -25,7 +25,8 @@ public class PastAttribute : ValidationAttribute
         {
             var dt = (DateTime)value;
 
-            // A DateTime compares by ticks only, so its Kind is not taken into account.
+            // A DateTime compares by ticks only, so a local value is first converted to UTC.
+            if (dt.Kind == DateTimeKind.Local) dt = dt.ToUniversalTime();
             return dt < DateTime.UtcNow;
         }
         else
