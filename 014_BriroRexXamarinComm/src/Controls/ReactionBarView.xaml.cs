@@ -65,15 +65,19 @@ namespace BriroRex.Xamarin.Comm.Controls
         /// </summary>
         private static void ItemsSourceChanged(BindableObject bindable, object oldValue, object newValue)
         {
-            // A null value, or any collection that is not an IList of ReactionSummaryDto, skips
-            // the update and leaves every counter as it was.
+            // A null value clears every counter. Any collection that is not an IList of
+            // ReactionSummaryDto skips the update and leaves every counter as it was.
+            if (newValue == null && bindable is ReactionBarView clearedView)
+            {
+                ResetCounters(clearedView);
+            }
             if (newValue is IList<ChatMessageListResItem.ReactionSummaryDto> items)
             {
                 if (bindable is ReactionBarView view)
                 {
-                    // Only emotions present in the list are updated. A counter whose emotion is
-                    // absent keeps its earlier text and visibility. If an emotion appears twice,
-                    // the later item wins.
+                    // Every counter is cleared first, so a counter whose emotion is absent is
+                    // hidden with empty text. If an emotion appears twice, the later item wins.
+                    ResetCounters(view);
                     foreach (var item in items)
                     {
                         // A zero count hides the counter and clears its text. For example, Count 3
@@ -123,6 +127,16 @@ namespace BriroRex.Xamarin.Comm.Controls
                         }
                     }
                 }
+            }
+        }
+
+        private static void ResetCounters(ReactionBarView view)
+        {
+            foreach (var counter in new[] { view.likeCounter, view.loveCounter, view.laughingCounter, view.amazedCounter,
+                                            view.dislikeCounter, view.sadCounter, view.angryCounter, view.unamazedCounter })
+            {
+                counter.Text = string.Empty;
+                counter.IsVisible = false;
             }
         }
 
