@@ -24,10 +24,12 @@ using Prism.Mvvm;
 using BriroRex.Comm.Root.Facade.Public.Models.ChatMessageReaction;
 using BriroRex.Comm.Root.Facade.Public.Models.ChatChannelParticipant;
 using BriroRex.Xamarin.Security.Facade;
+using Prism.AppModel;
+using Xamarin.Forms;
 
 namespace BriroRex.Xamarin.Comm.ViewModels
 {
-    public class ChatBoxPageViewModel : BaseViewModel, IInitializeAsync, IDestructible
+    public class ChatBoxPageViewModel : BaseViewModel, IInitializeAsync, IDestructible, IPageLifecycleAware
     {
         private readonly IPolicyService _policyService;
         private readonly IEventAggregator _eventAggregator;
@@ -238,6 +240,20 @@ namespace BriroRex.Xamarin.Comm.ViewModels
             isViewModelDisposed = true;
         }
 
+        public void OnAppearing()
+        {
+            // Polling resumes on return only if it had been running before the page disappeared.
+            if (isViewModelDisposed && _timer != null)
+            {
+                isViewModelDisposed = false;
+                GetNewMessages(null);
+            }
+        }
+
+        public void OnDisappearing()
+        {
+        }
+
         private void ItemAppearing(object item)
         {
             var model = item as ChatMessageListItemModel;
@@ -434,7 +450,7 @@ namespace BriroRex.Xamarin.Comm.ViewModels
             finally
             {
                 if (!isViewModelDisposed)
-                    _timer = new Timer(GetNewMessages, null, 5000, Timeout.Infinite);
+                    _timer = new Timer(_ => Device.BeginInvokeOnMainThread(() => GetNewMessages(null)), null, 5000, Timeout.Infinite);
             }
         }
 

@@ -121,6 +121,13 @@ namespace WELVELIN.Tests.Jobs
             await Task.Delay(TimeSpan.FromSeconds(6));
 
             Assert.Contains("Adresa je promijenjena.", await phone.ReadAsync());
+
+            // Back from the channel info, the poll runs again.
+            await phone.DoAsync("tap 1", "back");
+            phone.Store.ChatMessages.Add(new Store.Message { Id = 51, ChannelId = 1, UserId = 4, Content = "Nova adresa je upisana.", SentAt = DateTimeOffset.Now, Type = ChatMessageType.ParticipantMessage });
+            await Task.Delay(TimeSpan.FromSeconds(6));
+
+            Assert.Contains("Nova adresa je upisana.", await phone.ReadAsync());
         }
 
         [Fact]
