@@ -123,6 +123,7 @@ namespace BriroRex.Xamarin.Comm.ViewModels
             }
             catch (Exception ex)
             {
+                await _navigationService.HideLoadingPopupAsync();
                 ex.LogErrorWithDisplayAlert(ErrorMessages.UnableToSync);
             }
 
