@@ -73,6 +73,8 @@ namespace BriroRex.Xamarin.Comm.ViewModels
 			catch (System.Exception ex)
 			{
 				Forms.ErrorLogger.ErrorLogger.LogError(ex);
+				await _navigationService.HideLoadingPopupAsync();
+				await _pageDialogService.DisplayAlertAsync(string.Empty, Forms.Resources.Shared.ErrorMessages.TryAgain, Forms.Resources.Shared.Buttons.Ok);
 			}			
 		}
 
@@ -110,6 +112,8 @@ namespace BriroRex.Xamarin.Comm.ViewModels
 				catch (System.Exception ex)
 				{
 					Forms.ErrorLogger.ErrorLogger.LogError(ex);
+					await _navigationService.HideLoadingPopupAsync();
+					await _pageDialogService.DisplayAlertAsync(string.Empty, Forms.Resources.Shared.ErrorMessages.TryAgain, Forms.Resources.Shared.Buttons.Ok);
 				}				
 			}
 		}
