@@ -348,7 +348,7 @@ namespace BriroRex.Xamarin.Comm.ViewModels
             if (parameters.GetNavigationMode() == NavigationMode.Back)
             {
                 if (parameters.ContainsKey("FromCreate"))
-                    await LoadItemsAsync();
+                    await LoadItemsAsync(true);
 
                 return;
             }
