@@ -152,17 +152,28 @@ namespace BriroRex.Xamarin.Security.ViewModels
                             // A stored identifier means this device was registered before, so it
                             // is sent back to update that registration rather than create another;
                             // new Guid throws if the stored text is not a valid GUID.
-                            if (PreferencesWrapper.MobileAppUsageIdentifier != null)
+                            MobileAppUsageRegisterRes deviceRes = null;
+                            try
                             {
-                                req.Identifier = new Guid(PreferencesWrapper.MobileAppUsageIdentifier);
+                                if (PreferencesWrapper.MobileAppUsageIdentifier != null)
+                                {
+                                    req.Identifier = new Guid(PreferencesWrapper.MobileAppUsageIdentifier);
+                                }
+                                deviceRes = await _securityService.MobileAppUsagesRegister(req);
+                                if (deviceRes == null)
+                                {
+                                    // Throwing here sends control to the catch, so
+                                    // SuccessfulSignInEvent is never published, and the access
+                                    // token and user details stored above are cleared.
+                                    throw new Exception("Device is not registered properly");
+                                }
                             }
-                            MobileAppUsageRegisterRes deviceRes = await _securityService.MobileAppUsagesRegister(req);
-                            if (deviceRes == null)
+                            catch
                             {
-                                // Throwing here sends control to the catch, so
-                                // SuccessfulSignInEvent is never published, but the access token
-                                // and user details stored above stay set.
-                                throw new Exception("Device is not registered properly");
+                                SecurityPreferencesWrapper.AccessToken = string.Empty;
+                                SecurityPreferencesWrapper.FullName = string.Empty;
+                                SecurityPreferencesWrapper.Email = string.Empty;
+                                throw;
                             }
                             // Marked as registered only when an FCM token was actually sent; an
                             // empty token still registers the device but leaves the flag
