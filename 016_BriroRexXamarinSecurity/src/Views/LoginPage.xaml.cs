@@ -54,7 +54,8 @@ namespace BriroRex.Xamarin.Security.Views {
 
         private async void AuthWebView_Navigating(object sender, WebNavigatingEventArgs e) {
             // The match is case-sensitive and looks at the whole URL, not just the query.
-            if (e.Url.Contains("accessToken")) {
+            // Only URLs on the API's scheme and host are considered.
+            if (e.Url.Contains("accessToken") && this.IsApiOrigin(e.Url)) {
                 NameValueCollection queryString = null;
 
                 try {
@@ -134,6 +135,15 @@ namespace BriroRex.Xamarin.Security.Views {
             }
         }
         
+        private bool IsApiOrigin(string url) {
+            Uri target;
+            Uri api;
+            return Uri.TryCreate(url, UriKind.Absolute, out target)
+                && Uri.TryCreate(this._apiURLProvider.BasePath(), UriKind.Absolute, out api)
+                && string.Equals(target.Scheme, api.Scheme, StringComparison.OrdinalIgnoreCase)
+                && string.Equals(target.Host, api.Host, StringComparison.OrdinalIgnoreCase);
+        }
+
         /// <summary>
         /// Nothing happens if the BindingContext is not a LoginPageViewModel.
         /// </summary>
