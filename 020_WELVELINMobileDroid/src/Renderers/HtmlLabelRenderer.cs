@@ -52,7 +52,7 @@ namespace WELVELIN.Mobile.Droid.Renderers
             {
                 return Android.Text.Html.FromHtml(Element?.Text ?? string.Empty, Android.Text.FromHtmlOptions.ModeLegacy);
             }
-            return Android.Text.Html.FromHtml(Element.Text);
+            return Android.Text.Html.FromHtml(Element?.Text ?? string.Empty);
         }
         private Java.Lang.ICharSequence NoTrailingwhiteLines(Java.Lang.ICharSequence text)
         {
