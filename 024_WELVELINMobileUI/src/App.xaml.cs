@@ -290,7 +290,15 @@ namespace WELVELIN.Mobile.UI
             try
             {
                 await CrossFirebasePushNotification.Current.GetTokenAsync();
-                PreferencesWrapper.FcmRegistrationToken = CrossFirebasePushNotification.Current.Token;
+                var currentToken = CrossFirebasePushNotification.Current.Token;
+                if (!String.IsNullOrEmpty(PreferencesWrapper.FcmRegistrationToken) && PreferencesWrapper.FcmRegistrationToken != currentToken && !SecurityPreferencesWrapper.AccessToken.IsNullOrEmpty())
+                {
+                    await UpdateFcmTokenValue(currentToken);
+                }
+                else
+                {
+                    PreferencesWrapper.FcmRegistrationToken = currentToken;
+                }
 
                 // When no token is stored yet, the new one is saved and the comparison below then
                 // finds no change. A changed token goes to the server only for signed-in users.
