@@ -124,6 +124,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
                 if (initialResponse != null)
                 {
                     QRCode = initialResponse.VirtualCardNumber;
+                    IsQRCodeVisible = true;
                     // The cache is filled here, so later appearances take the cached branch in
                     // OnAppearing.
                     WELVELINPreferencesWrapper.VirtualCardNumber = initialResponse.VirtualCardNumber;
@@ -165,6 +166,11 @@ namespace WELVELIN.Mobile.UI.ViewModels
             if (string.IsNullOrEmpty(WELVELINPreferencesWrapper.VirtualCardNumber))
             {
                 await GetInitialVirtualCardNumber();
+
+                if (Xamarin.Essentials.Connectivity.NetworkAccess == NetworkAccess.None)
+                {
+                    return;
+                }
             }
             else
             {
@@ -196,8 +202,8 @@ namespace WELVELIN.Mobile.UI.ViewModels
                 {
                     CashbackBalance = cashbackBalanceResponse.CashbackBalanceFormatted;
 
-                    // The transferred balance part is only ever turned on here; a later zero
-                    // balance leaves it visible with the old text.
+                    // The transferred balance part is shown for a non-zero balance and hidden
+                    // otherwise.
                     if (cashbackBalanceResponse.RemainingTransferedCashbackBalance != decimal.Zero)
                     {
                         IsRemainingTransferedCashbackBalancePartVisible = true;
@@ -207,6 +213,10 @@ namespace WELVELIN.Mobile.UI.ViewModels
                         
                         RemainingTransferedCashbackBalanceValidUntilText =
                             $"({TransactionPageResource.RemainingTransferedCashbackBalanceValidUnitil} {cashbackBalanceResponse.TransferedCashbackValidUntil})";
+                    }
+                    else
+                    {
+                        IsRemainingTransferedCashbackBalancePartVisible = false;
                     }
                 }
             }
