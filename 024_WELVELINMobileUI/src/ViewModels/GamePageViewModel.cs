@@ -82,11 +82,11 @@ namespace WELVELIN.Mobile.UI.ViewModels
                 if (games != null && games.Any())
                 {
                     this.Games.AddRange(games, System.Collections.Specialized.NotifyCollectionChangedAction.Add);
+                    this.IsNoRecordsMessageVisible = false;
                 }
                 else
                 {
-                    // Never reset to false here, so after a refresh that finds games the message
-                    // flag keeps its earlier value.
+                    // Shown only while no games are returned; cleared when a later fetch finds games.
                     this.IsNoRecordsMessageVisible = true;
                 }
             }
