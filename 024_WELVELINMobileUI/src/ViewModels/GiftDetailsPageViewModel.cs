@@ -67,8 +67,8 @@ namespace WELVELIN.Mobile.UI.ViewModels
         }
 
         /// <summary>
-        /// Opening a gift goes through the server; the popup shown here is not hidden in this
-        /// method but by ImageSuccess or ImageError once the cover image loads.
+        /// Opening a gift goes through the server; the popup shown here is hidden by ImageSuccess
+        /// or ImageError once the cover image loads, or in this method when the gift stays closed.
         /// </summary>
         private async void GiftTapped()
         {
@@ -101,9 +101,15 @@ namespace WELVELIN.Mobile.UI.ViewModels
             }
             catch (Exception ex)
             {
-                // On failure the popup is left to the image callbacks; if no image load follows,
-                // it stays visible.
+                // On failure no image load follows, so the popup is hidden below.
                 ErrorLogger.LogErrorWithDisplayAlert(ex, ErrorMessages.UnexpectedError);
+            }
+
+            // For an opened gift the popup is hidden by the image callbacks; otherwise it is hidden here.
+            if (!this.IsOpened)
+            {
+                this.IsContentLoaded = true;
+                await this._navigationService.HideLoadingPopupAsync();
             }
         }
 

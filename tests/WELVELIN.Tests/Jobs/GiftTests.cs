@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Prism.Ioc;
@@ -54,6 +55,19 @@ namespace WELVELIN.Tests.Jobs
             Assert.NotEqual(GiftStatus.Unopened, gift.Status);
             Assert.Contains("qr     " + gift.Uid, phone.Text);
             Assert.Contains("Šolja WELVELIN", phone.Text);
+        }
+
+        [Fact]
+        public async Task Gift_ExpiredBeforeTheTap_StaysClosed_AndTheLoadingPopupGoes()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+            await phone.DoAsync("menu", "tap My gifts", "tap Unopened gift | Valid until");
+            phone.Store.Gifts.Single(g => g.Id == 1).ValidUntil = DateTimeOffset.Now.AddDays(-1);
+
+            await phone.DoAsync("tap (icon)");
+
+            Assert.StartsWith("== GiftDetailsPage", phone.Text);
+            Assert.Contains("Tap the gift to open it.", phone.Text);
         }
 
         [Fact]
