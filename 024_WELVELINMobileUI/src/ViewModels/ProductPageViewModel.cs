@@ -271,10 +271,9 @@ namespace WELVELIN.Mobile.UI.ViewModels
         private async System.Threading.Tasks.Task<IEnumerable<CatalogueOfferListItemModel>> LoadItemsAsync()
         {
             IEnumerable<CatalogueOfferListItemModel> response = null;
-            // The next page follows from the item count, e.g. 20 items loaded with page size 10
-            // gives page 2, then 3 is requested. Records removed as duplicates make the count fall
-            // short of whole pages.
-            var page = Products.Count / _pageSize;
+            // The next page follows the last page requested, and an empty list starts again at
+            // page 1. Records removed as duplicates make the count fall short of whole pages.
+            var page = Products.Count == 0 ? 0 : _productListReq.PageNumber;
 
 
             //---------- OVdje provjeravamo ako ukupan broj iz backend-a treba jednak broju items u "InfiniteScrollCollection"---------------
@@ -310,6 +309,7 @@ namespace WELVELIN.Mobile.UI.ViewModels
             }
             catch (Exception e)
             {
+                _productListReq.PageNumber = Math.Max(page, 1);
                 e.LogErrorWithDisplayAlert(ErrorMessages.UnableToSync);
             }
             await _navigationService.HideLoadingPopupAsync();

@@ -41,6 +41,20 @@ namespace WELVELIN.Tests.Jobs
         }
 
         [Fact]
+        public async Task Scrolling_AfterAnOfferIsAddedAtTheTop_StillReachesTheLastOffer()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana, s => s.Products.AddRange(Enumerable.Range(100, 26).Select(i =>
+                new Store.Product { Id = i, Name = "Artikal " + i, CategoryId = 1, RegularPrice = 1, PromotionalPrice = 1 })));
+
+            // The pages after this one start one offer later, so each repeats the last offer of the one before.
+            phone.Store.Products.Insert(0, new Store.Product { Id = 99, Name = "Novi artikal", CategoryId = 1, RegularPrice = 1, PromotionalPrice = 1 });
+            for (var i = 0; i < 4; i++)
+                await phone.ReadAsync();
+
+            Assert.Contains("Artikal 125", phone.Text);
+        }
+
+        [Fact]
         public async Task Favourite_OnAndOff_IsHeldByServer()
         {
             await using var phone = await Phone.StartAsync(Phone.Ana);
