@@ -26,7 +26,8 @@ public class FutureAttribute : ValidationAttribute
         {
             var dt = (DateTime)value;
 
-            // A DateTime compares by ticks only, so a local time is read as if it were UTC.
+            // A DateTime compares by ticks only, so a local value is first converted to UTC.
+            if (dt.Kind == DateTimeKind.Local) dt = dt.ToUniversalTime();
             return dt > DateTime.UtcNow;
         }
         else
