@@ -263,11 +263,11 @@ namespace BriroRex.Xamarin.Comm.ViewModels
         return;
       }
 
-      // Loads the next page only when returning from the create flow. The list is not cleared, so
-      // the new item shows up only if it falls on a page that is not loaded yet.
+      // Reloads from the first page only when returning from the create flow, so the new item
+      // shows up even when every page was already loaded.
       if (parameters.GetNavigationMode() == NavigationMode.Back && parameters.ContainsKey("FromCreate"))
       {
-        await LoadItemsAsync();
+        await LoadItemsAsync(true);
       }
     }
 
