@@ -8,7 +8,7 @@ namespace BriroRex.Xamarin.Comm.Views {
     public partial class FeatureProposalPersonalPage : global::Xamarin.Forms.ContentPage {
         
         // The XamlG InitializeComponent of the .xaml (left out of the build) is replaced by the
-        // code-built one in FeatureProposalPersonalPage.2.
+        // code-built one in FeatureProposalPersonalPage.Layout.
         /// <summary>
         /// Template for the list footer: a box view styled by the shared footer style.
         /// </summary>

@@ -99,7 +99,7 @@ namespace WELVELIN.Mobile.UI.Views {
                 rewardsLayout.Orientation = StackOrientation.Vertical;
                 Grid.SetRow(rewardsLayout, 3);
                 Grid.SetColumn(rewardsLayout, 1);
-                var rewardTemplate = new w.y();
+                var rewardTemplate = new RewardItemTemplate();
                 // The reward template receives the same root reference as this template, so nested
                 // reward items keep access to the page.
                 rewardTemplate.root = root;

@@ -4,14 +4,14 @@ namespace WELVELIN.Mobile.UI.Views
 {
     public partial class GameDetailsPage
     {
-        private sealed partial class w
+        private sealed partial class CycleItemTemplate
         {
-            internal sealed class y
+            internal sealed class RewardItemTemplate
             {
                 internal object[] parentValues;
                 internal GameDetailsPage root;
 
-                public y()
+                public RewardItemTemplate()
                 { }
 
                 /// <summary>
