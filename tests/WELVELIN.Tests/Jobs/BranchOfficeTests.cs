@@ -7,7 +7,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A9 branch offices: map with pins, popup (call, maps, details; back closes it), details page.
+    /// Branch offices: map with pins, popup (call, maps, details; back closes it), details page.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class BranchOfficeTests

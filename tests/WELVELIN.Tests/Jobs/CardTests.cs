@@ -6,7 +6,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A5 claim a premium card with barcode and token; A6 virtual card: QR of the card number and the
+    /// Claim a premium card with barcode and token; virtual card: QR of the card number and the
     /// cashback balance.
     /// </summary>
     [Collection(PhoneCollection.Name)]

@@ -9,8 +9,8 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A7 cashback balances per programme, tap to transactions, balance and programme details;
-    /// A12 cashback grants list.
+    /// Cashback balances per programme, tap to transactions, balance and programme details;
+    /// cashback grants list.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class CashbackTests
@@ -29,7 +29,7 @@ namespace WELVELIN.Tests.Jobs
         }
 
         /// <summary>
-        /// The balance and programme details pages (P9, P10) are empty in the first commit (no content,
+        /// The balance and programme details pages are empty in the first commit (no content,
         /// view models without members) and nothing navigates to them (a balance opens the transactions):
         /// their data is checked through the app's own services.
         /// </summary>

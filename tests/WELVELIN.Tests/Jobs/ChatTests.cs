@@ -8,7 +8,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// M5 chat browser, M6 chat box, M7 channel info and leaving a room, M8 channel settings, M9 create a chat room.
+    /// Chat browser, chat box, channel info and leaving a room, channel settings, create a chat room.
     /// No menu item leads to the chat: the app reaches it where it navigates to a page by name, the sample
     /// inbox message whose "More details" names ChatBrowserPage.
     /// </summary>

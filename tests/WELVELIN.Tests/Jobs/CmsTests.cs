@@ -17,8 +17,8 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// Cms module: C1 news list (sync, search, infinite scroll, not-modified sync), C2 news details and web,
-    /// C3 FAQ, C4 surveys list, C5 taking a survey, C6 documents list (service).
+    /// Cms module: news list (sync, search, infinite scroll, not-modified sync), news details and web,
+    /// FAQ, surveys list, taking a survey, documents list (service).
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class CmsTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A15 about with the app version, A23 the local database (and image helper) start-up, A24 the Android pieces:
+    /// About with the app version, the local database (and image helper) start-up, the Android pieces:
     /// the database path and the HTML label renderer.
     /// </summary>
     [Collection(PhoneCollection.Name)]

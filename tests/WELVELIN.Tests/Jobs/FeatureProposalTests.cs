@@ -10,8 +10,8 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// M10 feature proposals intro, M11 all proposals, M12 my proposals, M13 proposal details and voting,
-    /// M14 propose a feature.
+    /// Feature proposals intro, all proposals, my proposals, proposal details and voting,
+    /// propose a feature.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class FeatureProposalTests

@@ -4,7 +4,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A10 games list and game details with rounds and rewards.
+    /// Games list and game details with rounds and rewards.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class GameTests

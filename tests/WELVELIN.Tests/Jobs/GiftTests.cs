@@ -12,7 +12,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A8 gift campaigns list and details; A11 my gifts and gift details: open a gift, QR to redeem.
+    /// Gift campaigns list and details; my gifts and gift details: open a gift, QR to redeem.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class GiftTests
@@ -29,7 +29,7 @@ namespace WELVELIN.Tests.Jobs
         }
 
         /// <summary>
-        /// The campaign details page (P12) is empty in the first commit and a tapped campaign opens nothing
+        /// The campaign details page is empty in the first commit and a tapped campaign opens nothing
         /// (its handler is empty): the details are checked through the app's own service.
         /// </summary>
         [Fact]

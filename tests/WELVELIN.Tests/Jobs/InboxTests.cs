@@ -9,7 +9,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// M1 inbox list, M2 inbox message details, M3 unread-inbox badge, M4 activity feed with its inbox cards.
+    /// Inbox list, inbox message details, unread-inbox badge, activity feed with its inbox cards.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class InboxTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A1 start-up and landing gate: the update page when the store has a newer version, a signed-in user
+    /// Start-up and landing gate: the update page when the store has a newer version, a signed-in user
     /// straight to the offers, the device registered with the server once signed in.
     /// </summary>
     [Collection(PhoneCollection.Name)]

@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A2 main menu: items by permission, unread-inbox and unseen-gift badges, sign-out, surveys gated
+    /// Main menu: items by permission, unread-inbox and unseen-gift badges, sign-out, surveys gated
     /// on a complete profile.
     /// </summary>
     [Collection(PhoneCollection.Name)]

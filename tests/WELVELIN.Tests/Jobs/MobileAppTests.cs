@@ -12,8 +12,8 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// M15 forced app update screen; M16 mobile-app info and configuration, unread chat channels and the inbox
-    /// grid. No page calls the M16 services (landing reads info and configuration but shows neither), so they
+    /// Forced app update screen; mobile-app info and configuration, unread chat channels and the inbox
+    /// grid. No page calls these services (landing reads info and configuration but shows neither), so they
     /// are called through the running app's container.
     /// </summary>
     [Collection(PhoneCollection.Name)]

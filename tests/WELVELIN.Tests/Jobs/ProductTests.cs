@@ -6,8 +6,8 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A3 products: list, infinite scroll, search by name and category with result tags, clear, favourite
-    /// on and off, open details, profile banner; A4 product details: prices and description.
+    /// Products: list, infinite scroll, search by name and category with result tags, clear, favourite
+    /// on and off, open details, profile banner; product details: prices and description.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class ProductTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A14 edit the profile (load, change, save, field errors, not connected), A22 the profile-completion banner.
+    /// Edit the profile (load, change, save, field errors, not connected), the profile-completion banner.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class ProfileTests

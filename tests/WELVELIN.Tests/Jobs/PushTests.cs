@@ -10,8 +10,8 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A17 a tapped push notification opens the inbox message, A18 the push "more info" deep link and back from a
-    /// message, A19 push token registration and refresh.
+    /// A tapped push notification opens the inbox message, the push "more info" deep link and back from a
+    /// message, push token registration and refresh.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class PushTests

@@ -11,9 +11,9 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// Security module: S1 preregistration, S2 external-provider sign-in, S3 email and password sign-in (wrong
-    /// password), S4 password-reset mail, S5 email address check, S6 device register and unregister,
-    /// S7 permissions, S8 not-registered page.
+    /// Security module: preregistration, external-provider sign-in, email and password sign-in (wrong
+    /// password), password-reset mail, email address check, device register and unregister,
+    /// permissions, not-registered page.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class SecurityTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A16 the not-registered notice, A20 routing after sign-in, A21 session expiry (a 401 answer).
+    /// The not-registered notice, routing after sign-in, session expiry (a 401 answer).
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class SessionTests

@@ -4,7 +4,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A1 start-up and landing gate, S3 email and password sign-in.
+    /// Start-up and landing gate, email and password sign-in.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class StartTests

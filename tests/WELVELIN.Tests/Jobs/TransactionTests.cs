@@ -4,7 +4,7 @@ using Xunit;
 namespace WELVELIN.Tests.Jobs
 {
     /// <summary>
-    /// A13 transactions with the cashback balance, and a transaction's details.
+    /// Transactions with the cashback balance, and a transaction's details.
     /// </summary>
     [Collection(PhoneCollection.Name)]
     public class TransactionTests

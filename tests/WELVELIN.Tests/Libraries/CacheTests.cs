@@ -8,7 +8,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L8: typed values and timestamps through the distributed and memory cache helpers.
+    /// Typed values and timestamps through the distributed and memory cache helpers.
     /// </summary>
     public class CacheTests
     {

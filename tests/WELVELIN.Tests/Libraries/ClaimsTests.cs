@@ -7,7 +7,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L9: reading typed values from claims and principals.
+    /// Reading typed values from claims and principals.
     /// </summary>
     public class ClaimsTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L1-L3: AES, SHA-256 and the random generator of BriroRex.Core.
+    /// AES, SHA-256 and the random generator of BriroRex.Core.
     /// </summary>
     public class CryptographyTests
     {

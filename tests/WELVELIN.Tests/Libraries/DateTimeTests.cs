@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L7: calendar helpers and time-zone conversions.
+    /// Calendar helpers and time-zone conversions.
     /// </summary>
     public class DateTimeTests
     {

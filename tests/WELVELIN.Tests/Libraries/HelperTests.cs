@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L5: URL slugs and formatting, content types and geo conversions.
+    /// URL slugs and formatting, content types and geo conversions.
     /// </summary>
     public class HelperTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L4: mobile phone numbers are formatted against the country specifications.
+    /// Mobile phone numbers are formatted against the country specifications.
     /// </summary>
     public class PhoneNumberTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L11: policies of a module batch and the values of a name index.
+    /// Policies of a module batch and the values of a name index.
     /// </summary>
     public class PolicyTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L13: de-duplicating notification recipients per channel.
+    /// De-duplicating notification recipients per channel.
     /// </summary>
     public class RecipientComparerTests
     {

@@ -26,7 +26,7 @@ namespace WELVELIN.Tests.Libraries
     }
 
     /// <summary>
-    /// L10: the Autofac service registry and the Json.NET defaults.
+    /// The Autofac service registry and the Json.NET defaults.
     /// </summary>
     [Collection(nameof(ProcessWideSettings))]
     public class ServiceRegistryTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L6: string extensions of BriroRex.Core.
+    /// String extensions of BriroRex.Core.
     /// </summary>
     public class StringExtensionsTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace WELVELIN.Tests.Libraries
 {
     /// <summary>
-    /// L12: the validation attributes of BriroRex.Core.Abstractions.
+    /// The validation attributes of BriroRex.Core.Abstractions.
     /// </summary>
     public class ValidationAttributeTests
     {
