@@ -290,42 +290,40 @@ namespace WELVELIN.Mobile.UI
             try
             {
                 await CrossFirebasePushNotification.Current.GetTokenAsync();
-                var currentToken = CrossFirebasePushNotification.Current.Token;
-                if (!String.IsNullOrEmpty(PreferencesWrapper.FcmRegistrationToken) && PreferencesWrapper.FcmRegistrationToken != currentToken && !SecurityPreferencesWrapper.AccessToken.IsNullOrEmpty())
-                {
-                    await UpdateFcmTokenValue(currentToken);
-                }
-                else
-                {
-                    PreferencesWrapper.FcmRegistrationToken = currentToken;
-                }
+                // The token at start follows the same rule as a refreshed one, so a token that changed
+                // while the app was closed still reaches the server.
+                await HandleFcmToken(CrossFirebasePushNotification.Current.Token);
 
-                // When no token is stored yet, the new one is saved and the comparison below then
-                // finds no change. A changed token goes to the server only for signed-in users.
-                // Signed-out users keep it locally only.
-                CrossFirebasePushNotification.Current.OnTokenRefresh += async (s, p) =>
-                {
-                    if (String.IsNullOrEmpty(PreferencesWrapper.FcmRegistrationToken))
-                    {
-                        PreferencesWrapper.FcmRegistrationToken = p.Token;
-                    }
-
-                    if (PreferencesWrapper.FcmRegistrationToken != p.Token)
-                    {
-                        if (!SecurityPreferencesWrapper.AccessToken.IsNullOrEmpty())
-                        {
-                            await UpdateFcmTokenValue(p.Token);
-                        }
-                        else
-                        {
-                            PreferencesWrapper.FcmRegistrationToken = p.Token;
-                        }
-                    }
-                };
+                CrossFirebasePushNotification.Current.OnTokenRefresh += async (s, p) => await HandleFcmToken(p.Token);
             }
             catch (Exception exception)
             {
                 ErrorLogger.LogError(exception);
+            }
+        }
+
+        /// <summary>
+        /// When no token is stored yet, the new one is saved and the comparison below then
+        /// finds no change. A changed token goes to the server only for signed-in users.
+        /// Signed-out users keep it locally only.
+        /// </summary>
+        private async Task HandleFcmToken(string fcmToken)
+        {
+            if (String.IsNullOrEmpty(PreferencesWrapper.FcmRegistrationToken))
+            {
+                PreferencesWrapper.FcmRegistrationToken = fcmToken;
+            }
+
+            if (PreferencesWrapper.FcmRegistrationToken != fcmToken)
+            {
+                if (!SecurityPreferencesWrapper.AccessToken.IsNullOrEmpty())
+                {
+                    await UpdateFcmTokenValue(fcmToken);
+                }
+                else
+                {
+                    PreferencesWrapper.FcmRegistrationToken = fcmToken;
+                }
             }
         }
 
