@@ -1,11 +1,11 @@
 namespace BriroRex.Cms.Core.Abstractions.Constraints
 {
     /// <summary>
-    /// Twenty characters is enough for an IPv4 address, but a full IPv6 address can be as long as
-    /// 39 characters.
+    /// Long enough for an IPv4 address and for a full IPv6 address, which can be as long as 45
+    /// characters with an embedded IPv4 address.
     /// </summary>
     public class PromotionViewLogConstraints
     {
-        public const int MaxIpAddressLength = 20;
+        public const int MaxIpAddressLength = 45;
     }
 }

@@ -23,9 +23,8 @@ namespace BriroRex.Comm.Root.Facade.Public.Models.ChatChannel
         public bool IsOtherParticipantGloballyMuted { get; set; }
 
         /// <summary>
-        /// Excluded from JSON, so it is available to server-side code only.
+        /// The other participant's names and photo, as the client shows them.
         /// </summary>
-        [JsonIgnore]
         public ParticipantDisplayInfo OtherParticipant { get; set; }
 
         /// <summary>

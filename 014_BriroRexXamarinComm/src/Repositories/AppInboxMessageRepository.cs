@@ -123,11 +123,13 @@ namespace BriroRex.Xamarin.Comm.Repositories {
         }
 
         /// <summary>
-        /// Marks the stored row as viewed now.
+        /// Marks the stored row as viewed now; an Id with no stored row changes nothing.
         /// </summary>
         public async Task SetViewedAtAsync(int id) {
             var appInboxMessageEntity =
                 await _commDbContext.AppInboxMessages.Where(aim => aim.Id == id).FirstOrDefaultAsync();
+            if (appInboxMessageEntity == null)
+                return;
             appInboxMessageEntity.ViewedAt = System.DateTime.UtcNow;
 
             await _commDbContext.UpdateAsync(appInboxMessageEntity);

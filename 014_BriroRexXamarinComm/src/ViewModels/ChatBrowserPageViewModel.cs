@@ -461,8 +461,9 @@ namespace BriroRex.Xamarin.Comm.ViewModels
             catch (Exception ex)
             {
                 ex.LogError();
-                // Rethrown after logging, so on failure the loading popup shown above is not
-                // hidden here.
+                // The loading popup shown above is hidden before the rethrow, so a failed load
+                // does not leave the page blocked.
+                await _navigationService.HideLoadingPopupAsync();
                 throw;
             }
             await _navigationService.HideLoadingPopupAsync();

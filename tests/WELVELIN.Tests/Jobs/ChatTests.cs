@@ -39,6 +39,18 @@ namespace WELVELIN.Tests.Jobs
         }
 
         [Fact]
+        public async Task Browser_WithTheServerDown_TheLoadingPopupGoes_AndTheMessageStaysOnScreen()
+        {
+            await using var phone = await Phone.StartAsync(Phone.Ana);
+            await phone.DoAsync("menu", "tap Messages", "tap Razgovarajte s nama");
+            await phone.StopServerAsync();
+
+            await phone.DoAsync("tap More details");
+
+            Assert.StartsWith("== AppInboxMessageDetailsPage", phone.Text);
+        }
+
+        [Fact]
         public async Task Browser_SearchByTerm_ShowsTheMatchingChannels_AndItsTag()
         {
             await using var phone = await ChatAsync();

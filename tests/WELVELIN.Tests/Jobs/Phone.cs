@@ -178,6 +178,9 @@ namespace WELVELIN.Tests.Jobs
             return Text = await Device.InvokeOnMainThreadAsync(screen.Read);
         }
 
+        /// <summary>The backend goes down while the app runs: its requests are refused from now on.</summary>
+        public Task StopServerAsync() => server.StopAsync();
+
         public async ValueTask DisposeAsync()
         {
             // The pages on screen leave it first, so their polling timers stop before the server does.
